@@ -286,7 +286,7 @@ public partial class VirtualPet : MonoBehaviour
 			time_play = 0;
 		}
 		// Days are compared by day of month only.
-		if (TimeNow.Day != LastLevelDay)
+		if (TimeNow.Day != wczoraj)
 		{
 			// Every stat must be above 90. Otherwise the day is not recorded, so a later call on
 			// the same day can still grant the level.
@@ -294,7 +294,7 @@ public partial class VirtualPet : MonoBehaviour
 			{
 				yield break;
 			}
-			LastLevelDay = TimeNow.Day;
+			wczoraj = TimeNow.Day;
 			// Saving the day keeps the once-a-day limit across restarts.
 			PlayerPrefs.SetInt("wczoraj", TimeNow.Day);
 			level++;

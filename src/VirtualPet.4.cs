@@ -1,6 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections;
+using System.IO;
+using System.Reflection;
 public partial class VirtualPet : MonoBehaviour
 {
 	public virtual IEnumerator ToggleLightsRoutine ()
@@ -150,6 +152,89 @@ public partial class VirtualPet : MonoBehaviour
 		
 			mic_on = true;
 		}
+	}
+
+	public virtual IEnumerator say_to_me ( String file )
+	{
+		// A word the player taught is the recording learn_word left in the cache folder; any
+		// other word plays its built-in clip in the system language, English where there is none.
+		string path = Application.temporaryCachePath + "/" + file;
+		if (File.Exists(path)) {
+			WWW recording = new WWW("file://" + path);
+			yield return recording;
+			GetComponent<AudioSource>().PlayOneShot(recording.GetAudioClip(false), 1f);
+		} else {
+			string word = file.Replace(".wav", "");
+			if (word == "amam") word = "amamam";
+			if (word == "ofuck") word = "oops";
+			string language = LANGUAGE == "Polish" ? "_pl" : (LANGUAGE == "Portuguese" ? "_pt" : "_en");
+			FieldInfo clip = GetType().GetField(word + language) ?? GetType().GetField(word + "_en");
+			GetComponent<AudioSource>().PlayOneShot((AudioClip)clip.GetValue(this), 1f);
+		}
+	}
+
+	/// <summary>
+	/// Once the word has been recorded, a file with nothing after its header means there was no
+	/// microphone.
+	/// </summary>
+	public virtual IEnumerator check_can_say ()
+	{
+		while (!mic_on || pbooOutput) {
+			yield return new WaitForSeconds(0.1f);
+		}
+		if (!File.Exists(pstrFilename) || new FileInfo(pstrFilename).Length <= pintHeaderSize) {
+			message = CANT_SPEAK;
+		}
+	}
+
+	/// <summary>
+	/// Opens the recording file and leaves room for the header that WriteHeader fills in.
+	/// </summary>
+	public virtual void StartWriting ( String path )
+	{
+		fileStream = new FileStream(path, FileMode.Create);
+		fileStream.Write(new byte[pintHeaderSize], 0, pintHeaderSize);
+	}
+
+	/// <summary>
+	/// Writes the samples of the clip pausAudio plays as 16-bit PCM while a recording is open.
+	/// </summary>
+	public virtual void OnAudioFilterRead ( float[] data ,  int channels )
+	{
+		if (pbooOutput && fileStream != null) {
+			byte[] bytes = new byte[data.Length * 2];
+			for (int i = 0; i < data.Length; i++) {
+				short sample = (short)(Math.Clamp(data[i], -1f, 1f) * 32767);
+				bytes[i * 2] = (byte)sample;
+				bytes[i * 2 + 1] = (byte)(sample >> 8);
+			}
+			fileStream.Write(bytes, 0, bytes.Length);
+		}
+	}
+
+	/// <summary>
+	/// Fills in the RIFF/WAVE header for the samples written, one channel at pintOutputRate, and
+	/// closes the file.
+	/// </summary>
+	public virtual void WriteHeader ()
+	{
+		int dataSize = (int)fileStream.Length - pintHeaderSize;
+		fileStream.Seek(0, SeekOrigin.Begin);
+		BinaryWriter header = new BinaryWriter(fileStream);
+		header.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+		header.Write(dataSize + pintHeaderSize - 8);
+		header.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+		header.Write(16);
+		header.Write((short)1);
+		header.Write((short)1);
+		header.Write(pintOutputRate);
+		header.Write(pintOutputRate * 2);
+		header.Write((short)2);
+		header.Write((short)16);
+		header.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+		header.Write(dataSize);
+		header.Close();
+		fileStream = null;
 	}
 
 	public virtual IEnumerator speak ()
@@ -517,9 +602,9 @@ public partial class VirtualPet : MonoBehaviour
 			}
 			if (play < 30) {
 				int barHeight = Screen.height * 7 / 100 * 100 / 100;
-				Rect inset = GUI_Pou.GetComponent<GUITexture>().pixelInset;
+				Rect inset = PouGui.GetComponent<GUITexture>().pixelInset;
 				inset.height = barHeight;
-				GUI_Pou.GetComponent<GUITexture>().pixelInset = inset;
+				PouGui.GetComponent<GUITexture>().pixelInset = inset;
 			}
 			yield return new WaitForSeconds(0.5f);
 			hack_save();
@@ -574,6 +659,23 @@ public partial class VirtualPet : MonoBehaviour
 			
 				one_adds = true;
 			}
+		}
+	}
+
+	/// <summary>
+	/// Vibrates for vibr_sec seconds, then keeps one_vibr closed for pause_sec more.
+	/// </summary>
+	public virtual IEnumerator vibrations ()
+	{
+		if (one_vibr) {
+			one_vibr = false;
+			on = true;
+			yield return new WaitForSeconds(vibr_sec);
+		
+			on = false;
+			yield return new WaitForSeconds(pause_sec);
+		
+			one_vibr = true;
 		}
 	}
 

@@ -381,7 +381,7 @@ public partial class VirtualPet : MonoBehaviour
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100 , Screen.width * 25/100 , Screen.height * 10/100 ),"DOWNLOAD",Butt_Gallaria))
 					Application.OpenURL("market://details?id=com.example.promo5");
 			}
-			if(menu_gallaria_vs_shit == vs)
+			if(menu_potaty_vs_shit == vs)
 			{
 				if(GUI.Button(new Rect( Screen.width * 30/100 , Screen.height * 75/100 , Screen.width * 45/100 , Screen.height * 10/100 ),"Gallaria vs Angry Shit",Butt_Gallaria))
 					Application.OpenURL("market://details?id=com.example.promo6");

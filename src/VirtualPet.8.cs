@@ -57,6 +57,186 @@ public partial class VirtualPet : MonoBehaviour
 			{
 				Pet = self_;
 			}
+
+			/// <summary>
+			/// State 0 restores the saved game, counts the run, takes off what the needs lost
+			/// while the game was away and asks for the score page; state 2 waits for that answer,
+			/// then lets the game quit.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 0:
+					Pet.pausAudio = Pet.GetComponent<AudioSource>();
+					StartedAt = DateTime.Now;
+					if (!PlayerPrefs.HasKey("FirstPlay"))
+					{
+						// A first run starts with full needs; money keeps its 100.
+						Pet.food = 100;
+						Pet.health = 100;
+						Pet.play = 100;
+						Pet.energy = 100;
+						PlayerPrefs.SetString("TimeInstall", StartedAt.ToString());
+						Pet.FirstPlay = 1;
+						PlayerPrefs.SetInt("FirstPlay", Pet.FirstPlay);
+					}
+					else
+					{
+						// The mini-games write "money" and "play", so their winnings come in here.
+						Pet.food = PlayerPrefs.GetInt("food");
+						Pet.health = PlayerPrefs.GetInt("health");
+						Pet.play = PlayerPrefs.GetInt("play");
+						Pet.money = PlayerPrefs.GetInt("money");
+						Pet.energy = PlayerPrefs.GetInt("energy");
+						Pet.fridge_chocolate = PlayerPrefs.GetInt("fridge_chocolate");
+						Pet.fridge_pizza = PlayerPrefs.GetInt("fridge_pizza");
+						Pet.fridge_sandwich = PlayerPrefs.GetInt("fridge_sandwich");
+						Pet.fridge_burger = PlayerPrefs.GetInt("fridge_burger");
+						Pet.fridge_egg = PlayerPrefs.GetInt("fridge_egg");
+						Pet.health50 = PlayerPrefs.GetInt("health50");
+						Pet.health25 = PlayerPrefs.GetInt("health25");
+						Pet.health10 = PlayerPrefs.GetInt("health10");
+						Pet.bad_answer = PlayerPrefs.GetInt("bad_answer");
+						Pet.good_answer = PlayerPrefs.GetInt("good_answer");
+						Pet.level = PlayerPrefs.GetInt("level");
+						Pet.goal_scores = PlayerPrefs.GetInt("goal_scores");
+						Pet.shit = PlayerPrefs.GetInt("shit");
+						Pet.find_coin = PlayerPrefs.GetInt("find_coin");
+						Pet.krecik_found = PlayerPrefs.GetInt("krecik_found");
+						Pet.time_carre_pou = PlayerPrefs.GetInt("time_carre_pou");
+						Pet.game_run = PlayerPrefs.GetInt("GameRun");
+						Pet.wczoraj = PlayerPrefs.GetInt("wczoraj");
+						Pet.wczoraj_magic_box = PlayerPrefs.GetInt("wczoraj_magic_box");
+						Pet.I_buy_czapka = PlayerPrefs.GetInt("I_buy_czapka");
+						Pet.I_buy_czapka2 = PlayerPrefs.GetInt("I_buy_czapka2");
+						Pet.I_buy_czapka3 = PlayerPrefs.GetInt("I_buy_czapka3");
+						Pet.I_buy_czapka4 = PlayerPrefs.GetInt("I_buy_czapka4");
+						Pet.I_buy_czapka5 = PlayerPrefs.GetInt("I_buy_czapka5");
+						Pet.I_buy_czapka6 = PlayerPrefs.GetInt("I_buy_czapka6");
+						Pet.I_buy_czapka7 = PlayerPrefs.GetInt("I_buy_czapka7");
+						Pet.I_buy_czapka8 = PlayerPrefs.GetInt("I_buy_czapka8");
+						Pet.I_buy_czapka9 = PlayerPrefs.GetInt("I_buy_czapka9");
+						Pet.I_buy_czapka10 = PlayerPrefs.GetInt("I_buy_czapka10");
+						Pet.I_buy_okular = PlayerPrefs.GetInt("I_buy_okular");
+						Pet.I_buy_okulary = PlayerPrefs.GetInt("I_buy_okulary");
+						Pet.I_buy_okularyR = PlayerPrefs.GetInt("I_buy_okularyR");
+						Pet.I_buy_rzesy = PlayerPrefs.GetInt("I_buy_rzesy");
+						Pet.I_buy_wasik = PlayerPrefs.GetInt("I_buy_wasik");
+						Pet.I_have_czapka = PlayerPrefs.GetInt("I_have_czapka");
+						Pet.I_have_czapka2 = PlayerPrefs.GetInt("I_have_czapka2");
+						Pet.I_have_czapka3 = PlayerPrefs.GetInt("I_have_czapka3");
+						Pet.I_have_czapka4 = PlayerPrefs.GetInt("I_have_czapka4");
+						Pet.I_have_czapka5 = PlayerPrefs.GetInt("I_have_czapka5");
+						Pet.I_have_czapka6 = PlayerPrefs.GetInt("I_have_czapka6");
+						Pet.I_have_czapka7 = PlayerPrefs.GetInt("I_have_czapka7");
+						Pet.I_have_czapka8 = PlayerPrefs.GetInt("I_have_czapka8");
+						Pet.I_have_czapka9 = PlayerPrefs.GetInt("I_have_czapka9");
+						Pet.I_have_czapka10 = PlayerPrefs.GetInt("I_have_czapka10");
+						Pet.I_have_okular = PlayerPrefs.GetInt("I_have_okular");
+						Pet.I_have_okulary = PlayerPrefs.GetInt("I_have_okulary");
+						Pet.I_have_okularyR = PlayerPrefs.GetInt("I_have_okularyR");
+						Pet.I_have_rzesy = PlayerPrefs.GetInt("I_have_rzesy");
+						Pet.I_have_wasik = PlayerPrefs.GetInt("I_have_wasik");
+						Pet.wallpaper_nr = PlayerPrefs.GetInt("wallpaper_nr");
+						Pet.soundtrack = PlayerPrefs.GetInt("soundtrack", 1);
+						Pet.puniam = PlayerPrefs.GetInt("puniam");
+						Pet.menu_adds_nr19 = PlayerPrefs.GetInt("menu_adds_nr19");
+						if (PlayerPrefs.HasKey("pou_name")) Pet.pou_name = PlayerPrefs.GetString("pou_name");
+						if (PlayerPrefs.HasKey("pou_email")) Pet.pou_email = PlayerPrefs.GetString("pou_email");
+						if (PlayerPrefs.HasKey("pou_password")) Pet.pou_password = PlayerPrefs.GetString("pou_password");
+						if (PlayerPrefs.HasKey("Pou_x"))
+						{
+							StartSeconds = PlayerPrefs.GetFloat("Pou_x");
+							StartPosition = Pet.PetTransform.position;
+							StartPosition.x = StartSeconds;
+							Pet.PetTransform.position = StartPosition;
+							ThirdSeconds = PlayerPrefs.GetFloat("Pou_y");
+							ThirdPosition = Pet.PetTransform.position;
+							ThirdPosition.y = ThirdSeconds;
+							Pet.PetTransform.position = ThirdPosition;
+							FourthSeconds = PlayerPrefs.GetFloat("Pou_z");
+							FourthPosition = Pet.PetTransform.position;
+							FourthPosition.z = FourthSeconds;
+							Pet.PetTransform.position = FourthPosition;
+						}
+					}
+					Pet.game_run++;
+					PlayerPrefs.SetInt("GameRun", Pet.game_run);
+					// Times are saved with DateTime.ToString(); one that can't be read counts as
+					// not saved.
+					Pet.TimeNow = StartedAt;
+					if (DateTime.TryParse(PlayerPrefs.GetString("TimeInstall"), out Pet.TimeInstall))
+					{
+						Pet.durationInstall = Pet.TimeNow - Pet.TimeInstall;
+					}
+					if (DateTime.TryParse(PlayerPrefs.GetString("TimeStop"), out LastCheckedAt))
+					{
+						Pet.TimeStop = LastCheckedAt;
+						Pet.durationSleepApp = Pet.TimeNow - Pet.TimeStop;
+					}
+					// Whole minutes away: food and play lose one every 10, energy every 15 and
+					// health every 30. A pet left asleep in bed gains a point of energy for every 5
+					// minutes since it went to sleep instead.
+					ElapsedSeconds = (float)Pet.durationSleepApp.TotalSeconds;
+					Pet.foodlost = (int)(ElapsedSeconds / 60) / 10;
+					Pet.playlost = (int)(ElapsedSeconds / 60) / 10;
+					Pet.energylost = (int)(ElapsedSeconds / 60) / 15;
+					Pet.healthlost = (int)(ElapsedSeconds / 60) / 30;
+					if (Pet.puniam == 1)
+					{
+						if (DateTime.TryParse(PlayerPrefs.GetString("TimeLastLongSleep"), out ReferenceTime))
+						{
+							ReferenceSeconds = (float)(StartedAt - ReferenceTime).TotalSeconds;
+							Pet.long_sleep = (int)(ReferenceSeconds / 60) / 5;
+						}
+						Pet.energy = Pet.energy + Pet.long_sleep;
+						Pet.energylost = 0;
+					}
+					Pet.food = Pet.food - Pet.foodlost;
+					Pet.play = Pet.play - Pet.playlost;
+					Pet.energy = Pet.energy - Pet.energylost;
+					Pet.health = Pet.health - Pet.healthlost;
+					Pet.hack_save();
+					if (Pet.wallpaper_nr >= 1 && Pet.wallpaper_nr <= 10)
+					{
+						Pet.wallpaper = new Texture2D[] { Pet.wallpaper1, Pet.wallpaper2, Pet.wallpaper3, Pet.wallpaper4, Pet.wallpaper5, Pet.wallpaper6, Pet.wallpaper7, Pet.wallpaper8, Pet.wallpaper9, Pet.wallpaper10 }[Pet.wallpaper_nr - 1];
+						GameObject.Find("Dom-Sciana-Pokoj1").GetComponent<Renderer>().material.mainTexture = Pet.wallpaper;
+						GameObject.Find("Dom-Sciana-Pokoj2").GetComponent<Renderer>().material.mainTexture = Pet.wallpaper;
+						GameObject.Find("Dom-Sciana-Pokoj21").GetComponent<Renderer>().material.mainTexture = Pet.wallpaper;
+						GameObject.Find("Dom-Sciana-Pokoj3").GetComponent<Renderer>().material.mainTexture = Pet.wallpaper;
+						GameObject.Find("Dom-Sciana-Pokoj4").GetComponent<Renderer>().material.mainTexture = Pet.wallpaper;
+						GameObject.Find("Dom-Sciana-Pokoj41").GetComponent<Renderer>().material.mainTexture = Pet.wallpaper;
+					}
+					if (Pet.soundtrack == 1)
+					{
+						Pet.GetComponent<AudioSource>().PlayOneShot(Pet.music_bg, 1f);
+					}
+					Pet.Fonts();
+					Pet.GUI_Scale();
+					Pet.Destroy_Sciana();
+					Pet.StartCoroutine(Pet.camera4());
+					Pet.StartCoroutine(Pet.Time_Play_Swing());
+					// The promotion overlay comes up until it has been answered often enough.
+					if (Pet.menu_adds_nr19 < 10)
+					{
+						Pet.menu_adds = 4 + Pet.game_run % 3;
+					}
+					Pet.internet_test = new WWW(Pet.highscoreUrl);
+					return Yield(2, new WaitForSeconds(0.1f));
+				case 2:
+					if (!Pet.internet_test.isDone)
+					{
+						return Yield(2, new WaitForSeconds(0.1f));
+					}
+					Pet.internet = string.IsNullOrEmpty(Pet.internet_test.error) ? 1 : 0;
+					Pet.internet_test_string = Pet.internet_test.text;
+					Pet.can_quit = true;
+					break;
+				}
+				YieldDefault(1);
+				return false;
+			}
 		}
 	}
 

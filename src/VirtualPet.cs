@@ -80,7 +80,7 @@ public partial class VirtualPet : MonoBehaviour
     public  GUITexture GUI_Food;
     public  GUITexture GUI_Health;
     public  GUITexture GUI_Energy;
-    public  GUITexture GUI_Pou;
+    public  GUITexture PouGui;
 
     public  string message="";
     public  bool one_message=true;
@@ -373,8 +373,8 @@ public partial class VirtualPet : MonoBehaviour
     public int soundtrack=1;
 
     public GUIStyle Butt_Clear;
-    public GUIStyle Butt_Potaty;
-    public GUIStyle Butt_Potaty_Up;
+    public GUIStyle Butt_Gallaria;
+    public GUIStyle Butt_Gallaria_Up;
     public GUIStyle Butt_Cam;
     public GUIStyle Butt_Eggs;
     public GUIStyle Butt_Sandwich;
@@ -584,8 +584,26 @@ public partial class VirtualPet : MonoBehaviour
         return new StartSequence(this).GetEnumerator();
     }
     
+    /// <summary>
+    /// The TV routine runs as TvRoutine, as Start hands its steps to StartSequence.
+    /// </summary>
+    public virtual IEnumerator tv_watch()
+    {
+        return new TvRoutine(this).GetEnumerator();
+    }
+    
     public virtual void AddsN()
     {
+    }
+    
+    public virtual void Adds_Hide()
+    {
+        GameObject.Find("GUI_Ads").GetComponent<GUITexture>().enabled = false;
+    }
+    
+    public virtual void Adds_Show()
+    {
+        GameObject.Find("GUI_Ads").GetComponent<GUITexture>().enabled = true;
     }
     
     /// <summary>
@@ -663,8 +681,8 @@ public partial class VirtualPet : MonoBehaviour
     /// </summary>
     public virtual void Fonts()
     {
-        this.Butt_Potaty.fontSize = (Screen.height / 35);
-        this.Butt_Potaty_Up.fontSize = (Screen.height / 35);
+        this.Butt_Gallaria.fontSize = (Screen.height / 35);
+        this.Butt_Gallaria_Up.fontSize = (Screen.height / 35);
         this.Butt_Eggs.fontSize = (Screen.height / 30);
         this.Butt_Sandwich.fontSize = (Screen.height / 30);
         this.Butt_Burger.fontSize = (Screen.height / 30);
