@@ -373,6 +373,8 @@ public class FlappyController : MonoBehaviour
                     true;
                 can_jump =
                     1;
+                one_can_jump =
+                    1;
                 PlayerPrefs.SetInt("Scores",
                                    Scores);
                 Scores = 0;

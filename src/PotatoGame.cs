@@ -584,7 +584,7 @@ public class PotatoGame : MonoBehaviour
 		yield return hs_get;
 		if (!string.IsNullOrEmpty(hs_get.error))
 		{
-			Ranking_Text = "I NEED\nINTERNETx";
+			Ranking_Text = "I NEED\nINTERNET";
 			Debug.Log(hs_get.error);
 		}
 		else

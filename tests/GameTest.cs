@@ -69,8 +69,9 @@ public abstract class GameTest : IDisposable
 
     protected static bool Logged(string line) => Engine.Log.Any(l => l.StartsWith(line));
 
-    protected static string Scores(string game) =>
-        new HttpClient().GetStringAsync("http://127.0.0.1:" + Server.Port + "/testy/" + game + "_display.php").Result;
+    // A request straight to the score server, as the game's pages are named.
+    protected static string Ask(string page) =>
+        new HttpClient().GetStringAsync("http://127.0.0.1:" + Server.Port + "/testy/" + page).Result;
 
     // The host as its own process, for what a player sets before the game starts.
     protected string RunHost(int level, string commands, params (string name, string value)[] settings)
