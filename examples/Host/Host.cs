@@ -109,8 +109,8 @@ public class Host
         foreach (var script in Engine.Scene.ToList().SelectMany(o => o.GetComponents<MonoBehaviour>()))
             foreach (var field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (field.GetValue(script) != null) continue;
                 var type = field.FieldType;
+                if (field.GetValue(script) != null || typeof(MonoBehaviour).IsAssignableFrom(type)) continue;
                 object value = null;
                 if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
                 {
@@ -121,7 +121,7 @@ public class Host
                 else if (type == typeof(AudioClip)) value = AudioClip.Create(field.Name, new float[8000], 1, 8000);
                 else if (type == typeof(Texture2D) || type == typeof(Texture)) value = new Texture2D { name = field.Name };
                 else if (type == typeof(Font)) value = new Font { name = field.Name };
-                else if (type == typeof(GUIStyle)) value = new GUIStyle();
+                else if (type == typeof(GUIStyle)) value = new GUIStyle { name = field.Name };
                 if (value != null) field.SetValue(script, value);
             }
     }
@@ -146,10 +146,12 @@ public class Host
         {
             case "wait": Engine.Run(Number(rest)); break;
             case "touch": Touch(rest); break;
-            case "click": GUI.Click(Control(rest)); Engine.Frame(); break;
+            // The control answers in the next frame; a second one draws what the press changed.
+            case "click": GUI.Click(Control(rest)); Engine.Frame(); Engine.Frame(); break;
             case "type":
                 var parts = rest.Split(' ', 2);
                 GUI.Type(Control(parts[0]), parts.Length > 1 ? parts[1] : "");
+                Engine.Frame();
                 Engine.Frame();
                 break;
             case "key": Engine.Press(rest); Engine.Frame(); break;

@@ -178,6 +178,7 @@ namespace UnityEngine
 
     public class GUIStyle
     {
+        public string name = "";
         public Font font;
         public int fontSize;
     }
@@ -193,10 +194,10 @@ namespace UnityEngine
     {
         public sealed class Control
         {
-            public string kind, caption;
+            public string kind, caption, style;
             public Rect rect;
 
-            public override string ToString() => kind + " \"" + caption + "\"";
+            public override string ToString() => kind + " \"" + caption + "\"" + (caption == "" && style != "" ? " (" + style + ")" : "");
         }
 
         public static Color color = Color.white;
@@ -221,26 +222,26 @@ namespace UnityEngine
 
         public static void Type(Control control, string value) => typed = (control, value);
 
-        static Control Draw(string kind, Rect rect, string caption)
+        static Control Draw(string kind, Rect rect, string caption, GUIStyle style = null)
         {
-            var control = new Control { kind = kind, rect = rect, caption = caption };
+            var control = new Control { kind = kind, rect = rect, caption = caption, style = style?.name ?? "" };
             drawing.Add(control);
             return control;
         }
 
         static bool Same(Control a, Control b) => b != null && a.kind == b.kind && a.rect == b.rect && a.caption == b.caption;
 
-        public static bool Button(Rect position, string text, GUIStyle style) => Button(position, text);
+        public static bool Button(Rect position, string text) => Button(position, text, null);
 
-        public static bool Button(Rect position, string text)
+        public static bool Button(Rect position, string text, GUIStyle style)
         {
-            var control = Draw("button", position, text);
+            var control = Draw("button", position, text, style);
             if (!Same(control, clicked)) return false;
             clicked = null;
             return true;
         }
 
-        public static void Box(Rect position, string text, GUIStyle style) => Draw("box", position, text);
+        public static void Box(Rect position, string text, GUIStyle style) => Draw("box", position, text, style);
 
         public static string TextField(Rect position, string text, int maxLength, GUIStyle style)
         {

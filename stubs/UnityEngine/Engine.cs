@@ -76,9 +76,9 @@ namespace UnityEngine
             FrameCount++;
             foreach (var script in Scripts())
             {
-                if (!script.gameObject.activeSelf || script.destroyed) continue;
+                if (!script.gameObject.activeSelf || script.destroyed || !script.enabled) continue;
                 if (!script.started) { script.started = true; Send(script, "Start"); }
-                if (script.enabled) Send(script, "Update");
+                Send(script, "Update");
             }
             foreach (var routine in routines.ToList())
                 if (!routine.done) routine.Resume();
