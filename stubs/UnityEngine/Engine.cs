@@ -59,7 +59,12 @@ namespace UnityEngine
             LoadedLevel = level;
             Levels[level]();
             Write("level " + level + " loaded");
-            var scripts = Scripts();
+            Awaken(Scripts());
+        }
+
+        // Awake, then UnityScript's load-time Main, once every object exists.
+        internal static void Awaken(List<MonoBehaviour> scripts)
+        {
             foreach (var script in scripts) Send(script, "Awake");
             foreach (var script in scripts) Send(script, "Main");
         }

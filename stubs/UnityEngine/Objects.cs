@@ -42,9 +42,7 @@ namespace UnityEngine
             }
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            var scripts = copy.components.OfType<MonoBehaviour>().ToList();
-            foreach (var script in scripts) Engine.Send(script, "Awake");
-            foreach (var script in scripts) Engine.Send(script, "Main");
+            Engine.Awaken(copy.components.OfType<MonoBehaviour>().ToList());
             return original is Component ? copy.GetComponent(original.GetType()) : copy;
         }
 
