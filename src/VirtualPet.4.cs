@@ -156,10 +156,11 @@ public partial class VirtualPet : MonoBehaviour
 
 	public virtual IEnumerator say_to_me ( String file )
 	{
-		// A word the player taught is the recording learn_word left in the cache folder; any
-		// other word plays its built-in clip in the system language, English where there is none.
+		// A word the player taught is the recording learn_word left in the cache folder, if it holds
+		// more than its header; any other word plays its built-in clip in the system language,
+		// English where there is none.
 		string path = Application.temporaryCachePath + "/" + file;
-		if (File.Exists(path)) {
+		if (File.Exists(path) && new FileInfo(path).Length > pintHeaderSize) {
 			WWW recording = new WWW("file://" + path);
 			yield return recording;
 			GetComponent<AudioSource>().PlayOneShot(recording.GetAudioClip(false), 1f);
@@ -173,10 +174,8 @@ public partial class VirtualPet : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Once the word has been recorded, a file with nothing after its header means there was no
-	/// microphone.
-	/// </summary>
+	// Once the word has been recorded, a file with nothing after its header means there was no
+	// microphone.
 	public virtual IEnumerator check_can_say ()
 	{
 		while (!mic_on || pbooOutput) {
@@ -187,18 +186,14 @@ public partial class VirtualPet : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Opens the recording file and leaves room for the header that WriteHeader fills in.
-	/// </summary>
+	// Opens the recording file and leaves room for the header that WriteHeader fills in.
 	public virtual void StartWriting ( String path )
 	{
 		fileStream = new FileStream(path, FileMode.Create);
 		fileStream.Write(new byte[pintHeaderSize], 0, pintHeaderSize);
 	}
 
-	/// <summary>
-	/// Writes the samples of the clip pausAudio plays as 16-bit PCM while a recording is open.
-	/// </summary>
+	// Writes the samples of the clip pausAudio plays as 16-bit PCM while a recording is open.
 	public virtual void OnAudioFilterRead ( float[] data ,  int channels )
 	{
 		if (pbooOutput && fileStream != null) {
@@ -212,10 +207,8 @@ public partial class VirtualPet : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Fills in the RIFF/WAVE header for the samples written, one channel at pintOutputRate, and
-	/// closes the file.
-	/// </summary>
+	// Fills in the RIFF/WAVE header for the samples written, one channel at pintOutputRate, and
+	// closes the file.
 	public virtual void WriteHeader ()
 	{
 		int dataSize = (int)fileStream.Length - pintHeaderSize;
@@ -662,9 +655,7 @@ public partial class VirtualPet : MonoBehaviour
 		}
 	}
 
-	/// <summary>
-	/// Vibrates for vibr_sec seconds, then keeps one_vibr closed for pause_sec more.
-	/// </summary>
+	// Vibrates for vibr_sec seconds, then keeps one_vibr closed for pause_sec more.
 	public virtual IEnumerator vibrations ()
 	{
 		if (one_vibr) {

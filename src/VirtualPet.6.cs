@@ -651,9 +651,8 @@ public partial class VirtualPet : MonoBehaviour
 					money = money - 930;
 					StartCoroutine( play_sound(cash_register) );
 
-					// This first hat sets only its own flags here. It does not zero the other
-					// hats' in-memory or stored I_have flags as hats 2 to 10 do; the czapkaN_off
-					// calls are all that switch the others.
+					I_have_czapka = 0; I_have_czapka2 = 0; I_have_czapka3 = 0; I_have_czapka4 = 0; I_have_czapka5 = 0; I_have_czapka6 = 0; I_have_czapka7 = 0; I_have_czapka8 = 0; I_have_czapka9 = 0; I_have_czapka10 = 0; 
+					PlayerPrefs.SetInt("I_have_czapka", 0); PlayerPrefs.SetInt("I_have_czapka2", 0); PlayerPrefs.SetInt("I_have_czapka3", 0); PlayerPrefs.SetInt("I_have_czapka4", 0); PlayerPrefs.SetInt("I_have_czapka5", 0); PlayerPrefs.SetInt("I_have_czapka6", 0); PlayerPrefs.SetInt("I_have_czapka7", 0); PlayerPrefs.SetInt("I_have_czapka8", 0); PlayerPrefs.SetInt("I_have_czapka9", 0); PlayerPrefs.SetInt("I_have_czapka10", 0);
 					I_buy_czapka = 1;
 					I_have_czapka = 1;
 					czapka2_off();

@@ -12,6 +12,7 @@ public class PetTests : GameTest
     {
         var pet = House();
         Assert.Equal(new[] { 100, 100, 100, 100, 100 }, new[] { pet.food, pet.health, pet.play, pet.energy, pet.money });
+        Assert.False(Script<Renderer>("Czapka1-1").enabled || Script<Renderer>("Okular1").enabled || pet.Zzz.GetComponent<Renderer>().enabled);
         Assert.Contains("GUI_Food: 100", Out);
         Assert.Equal(1, PlayerPrefs.GetInt("GameRun"));
         PlayerPrefs.SetInt("money", 345);
@@ -130,22 +131,26 @@ public class PetTests : GameTest
         var pet = House();
         Touch("czapka3");
         Assert.True(Script<Renderer>("Czapka3-1").enabled);
-        pet.money = 1400;
+        pet.money = 2330;
         Click("BUY\n930$");
-        Assert.Equal(470, pet.money);
+        Assert.Equal(1400, pet.money);
         Assert.Equal(1, PlayerPrefs.GetInt("I_buy_czapka3"));
+        Touch("czapka");
+        Click("BUY\n930$");
         Touch("okular");
         Assert.True(Script<Renderer>("Okular").enabled);
         Touch("grass");
         Assert.False(Script<Renderer>("Okular").enabled);
-        Assert.True(Script<Renderer>("Czapka3-1").enabled);
+        Assert.True(Script<Renderer>("Czapka1-1").enabled);
+        Assert.False(Script<Renderer>("Czapka3-1").enabled);
+        Assert.Equal(0, PlayerPrefs.GetInt("I_have_czapka3"));
         Touch("wallpaper2");
         Click("BUY\n400$");
         Assert.Equal(70, pet.money);
         Assert.Equal("wallpaper2", Script<Renderer>("Dom-Sciana-Pokoj41").material.mainTexture.name);
         Start(0);
         Assert.Equal("wallpaper2", Script<Renderer>("Dom-Sciana-Pokoj41").material.mainTexture.name);
-        Assert.True(Script<Renderer>("Czapka3-2").enabled);
+        Assert.True(Script<Renderer>("Czapka1-2").enabled);
     }
 
     [Fact]
@@ -174,8 +179,10 @@ public class PetTests : GameTest
         Click("1x\n+50%");
         Assert.Equal(90, pet.health);
         Assert.Equal(0, pet.health50);
+        Engine.Log.Clear();
         Click("0x\n+50%");
         Assert.Equal(90, pet.health);
+        Assert.True(Logged("sound poor_en"));
     }
 
     [Fact]
@@ -201,14 +208,14 @@ public class PetTests : GameTest
     public void P11_CleaningUpAPooPile()
     {
         var pet = House();
-        pet.StartCoroutine(pet.one_shit());
-        Do("wait 4");
-        Assert.NotNull(GameObject.Find("Shit2(Clone)"));
-        int food = pet.food, money = pet.money;
+        pet.health = 40;
+        Do("wait 20");
+        int piles = Engine.Scene.Count(o => o.name == "Shit2(Clone)"), food = pet.food, money = pet.money;
+        Assert.InRange(piles, 2, 4);
         Touch("shit");
         ClickAt(465, 1770);
         Do("wait 0.1");
-        Assert.Null(GameObject.Find("Shit2(Clone)"));
+        Assert.Equal(piles - 1, Engine.Scene.Count(o => o.name == "Shit2(Clone)"));
         Assert.Equal(1, pet.shit);
         Assert.Equal((food + 2, money + 10), (pet.food, pet.money));
     }
@@ -261,12 +268,14 @@ public class PetTests : GameTest
     [Fact]
     public void P15_TheSchoolRecordsAWordThePetThenSays()
     {
-        string wav = Path.Combine(Data, "voice.wav");
-        WriteTone(wav, 3);
-        Environment.SetEnvironmentVariable("MICROPHONE_WAV", wav);
         House();
         Touch("school");
         Click("TOUCH TO \nTEACH ME SPEAK");
+        Click("STUPID");
+        Do("wait 5");
+        string wav = Path.Combine(Data, "voice.wav");
+        WriteTone(wav, 3);
+        Environment.SetEnvironmentVariable("MICROPHONE_WAV", wav);
         Click("WOW");
         Do("wait 5");
         var recorded = AudioClip.FromWav("wow", File.ReadAllBytes(Path.Combine(Data, "cache", "wow.wav")));
@@ -306,11 +315,10 @@ public class PetTests : GameTest
     public void P17_CameraAndPlaces()
     {
         var pet = House();
-        Script<Transform>("Cam2").position = new Vector3(4, 5, 6);
         Do("wait 3");
         ClickAt(270, 326);
         Do("wait 0.1");
-        Assert.Equal(4, Camera.main.transform.position.x);
+        Assert.Equal(Script<Transform>("Cam2").position, Camera.main.transform.position);
         Click(">>");
         Do("wait 0.1");
         Assert.Equal(new Vector3(5, -2, 4), pet.PetTransform.position);

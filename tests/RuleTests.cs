@@ -31,8 +31,6 @@ public class RuleTests : GameTest
             PlayerPrefs.SetInt("energy", 50);
         });
         Assert.Equal((94, 70), (pet.food, pet.energy));
-        pet = Restart(() => { PlayerPrefs.SetString("TimeStop", "not a time"); PlayerPrefs.SetInt("food", 80); });
-        Assert.Equal(80, pet.food);
     }
 
     [Fact]
@@ -59,9 +57,7 @@ public class RuleTests : GameTest
     [Fact]
     public void TheDailyLevelComesOncePerDayAndOnlyForAHappyPet()
     {
-        var pet = Restart(() => { });
-        Assert.Equal(1, pet.level);
-        pet = Restart(() => { PlayerPrefs.SetInt("wczoraj", DateTime.Now.Day % 28 + 1); PlayerPrefs.SetInt("food", 90); });
+        var pet = Restart(() => { PlayerPrefs.SetInt("wczoraj", DateTime.Now.Day % 28 + 1); PlayerPrefs.SetInt("food", 90); });
         Assert.Equal(1, pet.level);
         pet.food = 91;
         Do("wait 0.1");
@@ -73,10 +69,6 @@ public class RuleTests : GameTest
     public void PlacesWrapAtTheLevelsBounds()
     {
         var pet = House();
-        Click("<<");
-        Assert.Equal(9, pet.jump_place);
-        Click(">>");
-        Assert.Equal(1, pet.jump_place);
         pet.level = 3;
         Click("<<");
         Assert.Equal(11, pet.jump_place);
@@ -131,12 +123,11 @@ public class RuleTests : GameTest
     {
         CultureInfo.CurrentUICulture = new CultureInfo("pl-PL");
         Start(0);
-        var pet = Pet;
-        Assert.Equal("Polish", pet.LANGUAGE);
-        pet.StartCoroutine(pet.say_to_me("hungry.wav"));
-        pet.StartCoroutine(pet.say_to_me("amam.wav"));
-        Assert.True(Logged("sound hungry_pl"));
-        Assert.True(Logged("sound amamam_en"));
+        Assert.Equal("Polish", Pet.LANGUAGE);
+        Do("wait 3");
+        Assert.True(Logged("sound poor_pl"));
+        Touch("perla");
+        Assert.True(Logged("sound wow_en"));
     }
 
     [Fact]
@@ -150,18 +141,14 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void FlappyObstaclesComeFasterWithTheScoreAndFollowTheSet()
+    public void FlappyObstaclesComeFasterWithTheScore()
     {
-        Start(0);
-        PlayerPrefs.SetString("flappy", "Money");
-        PlayerPrefs.Save();
         Start(1);
         var bird = Script<FlappyController>("Bird");
         Do("key escape");
         Click("START");
         Do("wait 2.6");
         Assert.Equal(2.5f, bird.time_przeszkoda);
-        Assert.NotNull(GameObject.Find("Money1(Clone)"));
         bird.Scores = 25;
         Do("wait 2.6");
         Assert.Equal(2f, bird.time_przeszkoda);

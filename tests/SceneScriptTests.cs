@@ -9,6 +9,9 @@ public class SceneScriptTests : GameTest
     {
         House();
         Touch("Basketball");
+        Assert.Equal(0, Script<Rigidbody>("Ball").velocity.y);
+        Do("move Pet -10 -2.8 5", "wait 0.1");
+        Touch("Basketball");
         Assert.Equal(0.04f, Script<Rigidbody>("Ball").velocity.y, 3);
     }
 

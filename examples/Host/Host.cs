@@ -15,17 +15,19 @@ public class Host
     // Inspector fields that name a scene object other than their own name.
     static readonly Dictionary<string, string> Aliases = new Dictionary<string, string>
     {
-        ["PetTransform"] = "Pet", ["POU"] = "Pet", ["Player"] = "Pet", ["ball"] = "Ball", ["PouGui"] = "GUI_Play",
+        ["PetTransform"] = "Pet", ["POU"] = "Pet", ["Player"] = "Pet", ["ball"] = "Ball", ["PouGui"] = "GUI_Play", ["Cooler"] = "Cooling",
         ["camera1"] = "Main Camera", ["objectToSpawn"] = "Shit2", ["ChmuraToSpawn"] = "Cloud",
     };
 
     const string Level0 = "GUI_Food GUI_Health GUI_Play GUI_Energy GUI_Money GUI_Level GUI_Day GUI_Ads GUI_Klasa GUI_Test1 Goal_scores " +
         "Icon_Food Icon_Health Icon_Play Icon_Pou Icon_Coin Icon_Level Icon_Calendar Cam1 Cam2 Cam3 Oko1 Oko2 Jezyk Tablica-say TV-ekran HiFi2 " +
-        "Czapka1-1 Czapka1-2 Czapka1-3 Czapka2-1 Czapka2-2 Czapka2-3 Czapka3-1 Czapka3-2 Czapka3-3 Czapka4-1 Czapka4-2 Czapka5-1 Czapka5-2 " +
-        "Czapka6-1 Czapka6-2 Czapka7-1 Czapka7-2 Czapka8-1 Czapka8-2 Czapka9-1 Czapka9-2 Czapka10-1 Czapka10-2 Czapka10-3 " +
-        "Okular Okular-wisi Okular1 Okular2 OkularR1 OkularR2 Wasik rzes1 rzes2 rzes3 rzes4 rzes5 rzes6 rzes7 rzes8 " +
         "Dom-Sciana-Pokoj1 Dom-Sciana-Pokoj2 Dom-Sciana-Pokoj21 Dom-Sciana-Pokoj3 Dom-Sciana-Pokoj4 Dom-Sciana-Pokoj41 " +
         "Sciana-Level-Las Sciana-Level-Dynia Sciana-Level-Plaza1 Sciana-Level-Plaza2 Sciana-Level-WonderLand1";
+
+    // What the pet wears and its sleep and bath marks start hidden, as in the scene.
+    const string Hidden = "Czapka1-1 Czapka1-2 Czapka1-3 Czapka2-1 Czapka2-2 Czapka2-3 Czapka3-1 Czapka3-2 Czapka3-3 Czapka4-1 Czapka4-2 Czapka5-1 Czapka5-2 " +
+        "Czapka6-1 Czapka6-2 Czapka7-1 Czapka7-2 Czapka8-1 Czapka8-2 Czapka9-1 Czapka9-2 Czapka10-1 Czapka10-2 Czapka10-3 " +
+        "Okular Okular-wisi Okular1 Okular2 OkularR1 OkularR2 Wasik rzes1 rzes2 rzes3 rzes4 rzes5 rzes6 rzes7 rzes8 Zzz SoapBubbles";
 
     readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
     int printed;
@@ -71,6 +73,8 @@ public class Host
         Make("Main Camera", "MainCamera", typeof(Camera));
         Make("Ball").transform.position = new Vector3(-14.76657f, -2.82094f, 5);
         foreach (var name in Level0.Split(' ')) Make(name);
+        foreach (var name in Hidden.Split(' ')) Make(name).GetComponent<Renderer>().enabled = false;
+        for (int i = 1; i <= 3; i++) GameObject.Find("Cam" + i).transform.position = new Vector3(0, i, -10 * i);
         Make("Cooling", "Untagged", typeof(Cooling));
         Make("Door", "Untagged", typeof(Door)).transform.position = new Vector3(10, -2, 3);
         Make("Dynia", "dynia", typeof(Dynia)).transform.position = new Vector3(117.516f, -3.699228f, 7.717572f);

@@ -10,17 +10,16 @@ namespace UnityEngine
 {
     public enum SystemLanguage
     {
-        Danish, Dutch, English, Finnish, French, German, Hungarian, Italian, Latvian, Lithuanian, Norwegian,
-        Polish, Portuguese, Romanian, Russian, Slovak, Slovenian, Spanish, Swedish, Turkish, Unknown
+        Danish, Dutch, English, Finnish, German, Hungarian, Italian, Latvian, Lithuanian, Norwegian,
+        Polish, Portuguese, Romanian, Slovak, Slovenian, Spanish, Swedish, Turkish
     }
 
-    public enum ScreenOrientation { Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+    public enum ScreenOrientation { Portrait, LandscapeLeft, AutoRotation }
 
     public enum KeyCode { Escape }
 
     public static class SleepTimeout
     {
-        public const int NeverSleep = -1;
         public const int SystemSetting = -2;
     }
 
@@ -151,8 +150,6 @@ namespace UnityEngine
     {
         public static float deltaTime;
         public static float timeScale = 1;
-
-        public static float time => Engine.Now;
     }
 
     public static class Debug

@@ -73,9 +73,10 @@ namespace UnityEngine
             if (clip != null && !isPlaying) playing.Add(this);
         }
 
-        public void Stop() => playing.Remove(this);
-
-        public void PlayOneShot(AudioClip clip) => PlayOneShot(clip, 1);
+        public void Stop()
+        {
+            if (playing.Remove(this)) Engine.Write("stop " + clip?.name);
+        }
 
         public void PlayOneShot(AudioClip clip, float volumeScale) => Announce(clip);
 
@@ -100,8 +101,13 @@ namespace UnityEngine
             if (string.IsNullOrEmpty(path)) return null;
             var recorded = AudioClip.FromWav("Microphone", File.Exists(path) ? File.ReadAllBytes(path) : null);
             var data = new float[lengthSec * frequency];
-            if (recorded != null)
-                for (int i = 0; i < data.Length && i * recorded.channels < recorded.data.Length; i++) data[i] = recorded.data[i * recorded.channels];
+            // Each sample asked for is taken from the file at the same time, at the file's own rate.
+            for (int i = 0; recorded != null && i < data.Length; i++)
+            {
+                long at = (long)i * recorded.frequency / frequency * recorded.channels;
+                if (at >= recorded.data.Length) break;
+                data[i] = recorded.data[at];
+            }
             Engine.Write("microphone recording " + lengthSec + " s");
             return AudioClip.Create("Microphone", data, 1, frequency);
         }
@@ -142,11 +148,7 @@ namespace UnityEngine
 
         public string text => Encoding.UTF8.GetString(bytes);
 
-        public AudioClip audioClip => GetAudioClip(false);
-
         public AudioClip GetAudioClip(bool threeD) => AudioClip.FromWav(Path.GetFileName(url), bytes);
-
-        public AudioClip GetAudioClip(bool threeD, bool stream) => GetAudioClip(threeD);
 
         public static string EscapeURL(string s) => Uri.EscapeDataString(s ?? "");
     }

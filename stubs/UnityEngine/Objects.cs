@@ -24,8 +24,6 @@ namespace UnityEngine
 
         public static void DestroyObject(Object obj) => Destroy(obj, 0f);
 
-        public static void DestroyObject(Object obj, float t) => Destroy(obj, t);
-
         internal virtual void DestroyNow() => destroyed = true;
 
         // Copies a prefab into the scene as "<name>(Clone)" and runs its scripts' Awake and Main.
@@ -64,11 +62,7 @@ namespace UnityEngine
 
         public bool active { get => activeSelf; set => activeSelf = value; }
 
-        public void SetActive(bool value) => activeSelf = value;
-
         public Transform transform => (Transform)components[0];
-
-        public GameObject gameObject => this;
 
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
@@ -84,11 +78,6 @@ namespace UnityEngine
             component.gameObject = this;
             components.Add(component);
             return component;
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            foreach (var script in components.OfType<MonoBehaviour>().ToList()) Engine.Send(script, methodName, value);
         }
 
         public static GameObject Find(string name) => Engine.Scene.FirstOrDefault(o => o.activeSelf && o.name == name);
@@ -110,8 +99,6 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
 
         public override string name { get => gameObject.name; set => gameObject.name = value; }
-
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
@@ -201,7 +188,6 @@ namespace UnityEngine
     public class GUITexture : Behaviour
     {
         public Rect pixelInset;
-        public Texture texture;
     }
 
     public class TextMesh : Component
@@ -233,15 +219,10 @@ namespace UnityEngine
         public Vector3 velocity;
         public float mass = 1;
 
-        public void AddForce(Vector3 force) => velocity += force * 0.02f / mass;
+        public void AddForce(Vector3 force) { if (!isKinematic) velocity += force * 0.02f / mass; }
     }
 
-    public class Collider : Component
-    {
-        public bool enabled = true;
-
-        public Collider collider => this;
-    }
+    public class Collider : Component { }
 
     public class ControllerColliderHit
     {
