@@ -156,11 +156,10 @@ public partial class VirtualPet : MonoBehaviour
 
 	public virtual IEnumerator say_to_me ( String file )
 	{
-		// A word the player taught is the recording learn_word left in the cache folder, if it holds
-		// more than its header; any other word plays its built-in clip in the system language,
-		// English where there is none.
+		// A word the player taught is the recording learn_word left in the cache folder; any other
+		// word plays its built-in clip in the system language, English where there is none.
 		string path = Application.temporaryCachePath + "/" + file;
-		if (File.Exists(path) && new FileInfo(path).Length > pintHeaderSize) {
+		if (has_recording(path)) {
 			WWW recording = new WWW("file://" + path);
 			yield return recording;
 			GetComponent<AudioSource>().PlayOneShot(recording.GetAudioClip(false), 1f);
@@ -181,9 +180,15 @@ public partial class VirtualPet : MonoBehaviour
 		while (!mic_on || pbooOutput) {
 			yield return new WaitForSeconds(0.1f);
 		}
-		if (!File.Exists(pstrFilename) || new FileInfo(pstrFilename).Length <= pintHeaderSize) {
+		if (!has_recording(pstrFilename)) {
 			message = CANT_SPEAK;
 		}
+	}
+
+	// A recording holds a word only if something follows its header.
+	public virtual bool has_recording ( String path )
+	{
+		return File.Exists(path) && new FileInfo(path).Length > pintHeaderSize;
 	}
 
 	// Opens the recording file and leaves room for the header that WriteHeader fills in.
