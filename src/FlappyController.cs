@@ -538,7 +538,7 @@ public class FlappyController : MonoBehaviour
                         BUTTON_STYLE))
             {
                 PlayerPrefs.SetString
-                ("my_name", my_name);
+                ("pou_name", my_name);
                 PlayerPrefs.SetString
                 ("city", city);
                 keyboard_mode = "";
@@ -797,7 +797,7 @@ public class FlappyController : MonoBehaviour
                            + "-0.1",
                            BUTTON_STYLE))
                 jump_ios =
-                    jump_ios - 0.1f;
+                    Math.Max(0.1f, jump_ios - 0.1f);
             if (GUI.Button(new
                            Rect(Screen.width *
                                 10 / 100,
@@ -940,7 +940,8 @@ public class FlappyController : MonoBehaviour
         TouchScreenKeyboard keyboard = null;
         keyboard =
             TouchScreenKeyboard.Open(text1);
-        yield return keyboard;
+        while (!keyboard.done)
+            yield return null;
         text1 = keyboard.text;
         my_name = keyboard.text;
         isTyping = false;
@@ -953,7 +954,8 @@ public class FlappyController : MonoBehaviour
         TouchScreenKeyboard keyboard = null;
         keyboard =
             TouchScreenKeyboard.Open(text2);
-        yield return keyboard;
+        while (!keyboard.done)
+            yield return null;
         text2 = keyboard.text;
         city = keyboard.text;
         isTyping = false;

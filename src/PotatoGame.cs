@@ -607,6 +607,15 @@ public class PotatoGame : MonoBehaviour
             {
                 game = "game_off";
                 time_on = false;
+                money = money + Scores;
+                PlayerPrefs.SetInt("money", money);
+                PlayerPrefs.SetInt("play", play+(Scores/5));
+                if (Scores > High_Scores)
+                {
+                    High_Scores = Scores;
+                    PlayerPrefs.SetInt("High_Scores",High_Scores);
+                    GameObject.Find("GUI_High_Scores").GetComponent<GUIText>().text = "HIGH SCORE - " + High_Scores;
+                }
                 StartCoroutine(SendScore());
                 GetComponent<AudioSource>().PlayOneShot(end_sound, 1);
                 Ranking_Text = "SCORES:\n" + Scores;
@@ -642,13 +651,6 @@ public class PotatoGame : MonoBehaviour
 			money = money + Scores;
 			PlayerPrefs.SetInt("money", money);
 			PlayerPrefs.SetInt("play", play+(Scores/5));
-			game = "menu";
-            if (deviceType == "android")
-            {
-            }
-            yield return new WaitForSeconds(3);
-			Ranking_Text = string.Empty;
-			game = "menu";
 			if (Scores > High_Scores)
 			{
 				High_Scores = Scores;
@@ -656,6 +658,14 @@ public class PotatoGame : MonoBehaviour
 				GameObject.Find("GUI_High_Scores").GetComponent<GUIText>().text = "HIGH SCORE - " + High_Scores;
 				StartCoroutine(SendScore());
 			}
+			game = "menu";
+            if (deviceType == "android")
+            {
+            }
+            yield return new WaitForSeconds(3);
+			Ranking_Text = string.Empty;
+			// A round started from the menu meanwhile goes on.
+			if (game != "game") game = "menu";
 		}
 	}
 
@@ -668,7 +678,7 @@ public class PotatoGame : MonoBehaviour
 			play += 1;
 			GameObject.Find("GUI_Scores").GetComponent<GUIText>().text = "" + Scores;
 			ButtonColumn = UnityEngine.Random.Range(0, 5);
-			ButtonRow = UnityEngine.Random.Range(-2, 2);
+			ButtonRow = UnityEngine.Random.Range(-2, 3);
 			
 		}
 	}

@@ -10,15 +10,15 @@ public partial class VirtualPet : MonoBehaviour {
 			public override bool MoveNext() {
 				switch (_state) {
 					case 0:
-						// The path is set even when the routine stops early because the microphone
-						// is busy.
-						owner.pstrFilename = (Application.temporaryCachePath + "/") + fileName;
 						// mic_on works as a lock: it is cleared here and set again only after the
 						// tongue loop, so a call made meanwhile ends at once.
 						if (!owner.mic_on) {
 							break;
 						}
 						owner.mic_on = false;
+						// The path is set only once the microphone is free, so a call made while
+						// recording leaves this recording's file name as it is.
+						owner.pstrFilename = (Application.temporaryCachePath + "/") + fileName;
 						recordSeconds = 2.5f;
 						scratchFloat2 = 1.0f;
 						GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;

@@ -55,13 +55,13 @@ public partial class VirtualPet : MonoBehaviour {
 			}
 
 			// The else below binds to the internet check, so INTERNET_NEED only appears for a
-			// magic_box hit without internet. Only the day of the month is compared, so the box
-			// opens whenever today's day number differs from the stored one.
-			if(hit.gameObject.tag == "magic_box") if(internet == 1){if(TimeNow.Day == wczoraj_magic_box) {message = ONLY_ONCE_DAY;} else {
-				wczoraj_magic_box = TimeNow.Day;
+			// magic_box hit without internet. The date is compared as year * 1000 + day of the
+			// year, so the box opens once on each date.
+			if(hit.gameObject.tag == "magic_box") if(internet == 1){if(TimeNow.Year * 1000 + TimeNow.DayOfYear == wczoraj_magic_box) {message = ONLY_ONCE_DAY;} else {
+				wczoraj_magic_box = TimeNow.Year * 1000 + TimeNow.DayOfYear;
 				// Stored in PlayerPrefs so the once-a-day limit holds across restarts. It is
 				// written before any reward is given.
-				PlayerPrefs.SetInt("wczoraj_magic_box", TimeNow.Day);
+				PlayerPrefs.SetInt("wczoraj_magic_box", wczoraj_magic_box);
 				Destroy(hit.gameObject);
 				// Integer Random.Range excludes the maximum, so this yields 1 to 6, one reward
 				// branch each with equal chance.
@@ -378,6 +378,7 @@ public partial class VirtualPet : MonoBehaviour {
 				if(energy == 100 && play == 100){
 					StartCoroutine(SayNo());
 					sleep_now = false;
+					Zzz.GetComponent<Renderer>().enabled = false;
 				} else {
 					StartCoroutine(energy_add(1,6));
 					StartCoroutine(play_add(1,7));
@@ -398,8 +399,8 @@ public partial class VirtualPet : MonoBehaviour {
 
 
 
-			// This runs after the lezak block, and its else branch hides Zzz and clears sleep_now.
-			// On any non-bed hit, those two end as this block leaves them.
+			// This runs after the lezak block, and its else branch clears sleep_now and hides Zzz,
+			// except on the lezak, which shows it.
 			if(hit.gameObject.tag == "bed") {
 				if(energy == 100){
 					StartCoroutine(SayNo());
@@ -410,7 +411,7 @@ public partial class VirtualPet : MonoBehaviour {
 					sleep_now = true;
 				}
 			} else {
-				Zzz.GetComponent<Renderer>().enabled = false;
+				if(hit.gameObject.tag != "lezak") Zzz.GetComponent<Renderer>().enabled = false;
 				sleep_now = false;
 				puniam = 0;
 			}

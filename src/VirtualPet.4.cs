@@ -101,9 +101,9 @@ public partial class VirtualPet : MonoBehaviour
 	{
 		if (one_sound_on) {
 			one_sound_on = false;
-			// The 1/volume factor cancels this object's AudioSource volume, so the clip plays at a
-			// steady loudness. If that volume is 0, the factor is infinite.
-			ball.GetComponent<AudioSource>().PlayOneShot(basket_sound, 1f / GetComponent<AudioSource>().volume);
+			// Dividing by this object's AudioSource volume cancels it, so the clip plays at the
+			// given loudness. If that volume is 0, the factor is infinite.
+			ball.GetComponent<AudioSource>().PlayOneShot(name, volume / GetComponent<AudioSource>().volume);
 			yield return new WaitForSeconds(time_sound);
 		
 			one_sound_on = true;
@@ -241,9 +241,9 @@ public partial class VirtualPet : MonoBehaviour
 		// false on entry, speaking stays locked off.
 		if (can_speak) {
 			can_speak = false;
-			// Random.Range on ints excludes the upper bound, so speak_random is 1, 2 or 3. When it
-			// is 1, both the hungry and the sick phrase play, one after the other.
-			speak_random = UnityEngine.Random.Range(1, 4);
+			// Random.Range on ints excludes the upper bound, so speak_random is 1 to 4, one phrase
+			// each.
+			speak_random = UnityEngine.Random.Range(1, 5);
 			if (one_speak) {
 				one_speak = false;
 				if (speak_random == 1) {
@@ -276,7 +276,7 @@ public partial class VirtualPet : MonoBehaviour
 					one_speak = true;
 				}
 		
-				if (speak_random == 1) {
+				if (speak_random == 4) {
 					StartCoroutine(say_to_me("im.wav"));
 					yield return new WaitForSeconds(1f);
 			

@@ -19,19 +19,6 @@ public partial class VirtualPet : MonoBehaviour
 		// straight away, so the count survives a restart.
 		if(menu_adds == 4)
 		{
-			// Full-screen empty button drawn before the header and the YES and NO buttons, so it
-			// lies underneath them as a backdrop. A click on it opens the same store page as YES.
-			if(GUI.Button(new Rect( Screen.width * 0/100 , Screen.height * 0/100, Screen.width * 100/100, Screen.height * 100/100),string.Empty,Butt_Game2))
-			{
-				// The backdrop counts 2, while YES and NO count 1 each.
-				menu_adds_nr19 = menu_adds_nr19 + 2;
-				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
-				Application.OpenURL("market://details?id=com.example.promo1");
-				// Clearing menu_adds closes the overlay on the next pass and lets the main menu
-				// draw again.
-				menu_adds = 0;
-			}
-
 			// naglowek
 			GUI.Button(new Rect( Screen.width * 20/100 , Screen.height * 30/100 , Screen.width * 70/100 * x_rotate, Screen.height * 8/100 ), NEW_GAME,Butt_Gallaria);
 
@@ -54,6 +41,19 @@ public partial class VirtualPet : MonoBehaviour
 				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
 			}
 
+			// Full-screen empty button drawn after the header and the YES and NO buttons: the
+			// first button drawn under a click takes it, so this backdrop gets only the clicks
+			// that miss them. A click on it opens the same store page as YES.
+			if(GUI.Button(new Rect( Screen.width * 0/100 , Screen.height * 0/100, Screen.width * 100/100, Screen.height * 100/100),string.Empty,Butt_Game2))
+			{
+				// The backdrop counts 2, while YES and NO count 1 each.
+				menu_adds_nr19 = menu_adds_nr19 + 2;
+				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
+				Application.OpenURL("market://details?id=com.example.promo1");
+				// Clearing menu_adds closes the overlay on the next pass and lets the main menu
+				// draw again.
+				menu_adds = 0;
+			}
 		}
 		// Variant placed lower on screen, with an extra picture button. Every way out of it also
 		// sets main_menu to 1, so the main menu comes back afterwards; overlays 4 and 6 leave
@@ -66,7 +66,7 @@ public partial class VirtualPet : MonoBehaviour
 			// yes
 			if(GUI.Button(new Rect( Screen.width * 18/100 , Screen.height * 75/100 , Screen.width * 15/100 * x_rotate, Screen.height * 8/100 ), YES,Butt_Gallaria))
 			{
-				menu_adds_nr19 = menu_adds_nr19 + 2;
+				menu_adds_nr19++;
 				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
 				Application.OpenURL("market://details?id=com.example.promo2");
 				menu_adds = 0;
@@ -95,14 +95,6 @@ public partial class VirtualPet : MonoBehaviour
 		// Same layout as overlay 4. Here YES opens a different page from the backdrop.
 		if(menu_adds == 6)
 		{
-			if(GUI.Button(new Rect( Screen.width * 0/100 , Screen.height * 0/100, Screen.width * 100/100, Screen.height * 100/100),string.Empty,Butt_Game2))
-			{
-				menu_adds_nr19 = menu_adds_nr19 + 2;
-				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
-				Application.OpenURL("market://details?id=com.example.promo1");
-				menu_adds = 0;
-			}
-
 			// naglowek
 			GUI.Button(new Rect( Screen.width * 20/100 , Screen.height * 30/100 , Screen.width * 70/100 * x_rotate, Screen.height * 8/100 ), NEW_GAME,Butt_Gallaria);
 
@@ -121,6 +113,14 @@ public partial class VirtualPet : MonoBehaviour
 				menu_adds = 0;
 				menu_adds_nr19++;
 				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
+			}
+
+			if(GUI.Button(new Rect( Screen.width * 0/100 , Screen.height * 0/100, Screen.width * 100/100, Screen.height * 100/100),string.Empty,Butt_Game2))
+			{
+				menu_adds_nr19 = menu_adds_nr19 + 2;
+				PlayerPrefs.SetInt("menu_adds_nr19", menu_adds_nr19 );
+				Application.OpenURL("market://details?id=com.example.promo1");
+				menu_adds = 0;
 			}
 		}
 
@@ -1641,10 +1641,9 @@ public partial class VirtualPet : MonoBehaviour
 
 				if(GUI.Button(new Rect( Screen.width * 0/100 , Screen.height * 0/100, Screen.width * 20/100, Screen.height * 10/100 ),"BACK",Butt_Gallaria))
 				{
-					// Clears the test text but leaves menu_secret_kind as "time", so the panel
-					// stays drawn.
 					GameObject.Find("GUI_Test1").GetComponent<GUIText>().text = string.Empty;
 					menu_secret = "menu";
+					menu_secret_kind = string.Empty;
 				}
 
 				GUI.Button(new Rect( Screen.width * 0/100 , Screen.height * 25/100, Screen.width * 80/100, Screen.height * 40/100 ),s);

@@ -80,15 +80,15 @@ public partial class VirtualPet : MonoBehaviour {
 				{
 					if (Pet.internet == 1)
 					{
-						// Only the day of the month is compared, not the full date. Opening on the
-						// 5th blocks the box until the day number changes.
-						if (Pet.TimeNow.Day == Pet.wczoraj_magic_box) Pet.message = Pet.ONLY_ONCE_DAY;
+						// The date is compared as year * 1000 + day of the year, so the box opens
+						// once on each date.
+						if (Pet.TimeNow.Year * 1000 + Pet.TimeNow.DayOfYear == Pet.wczoraj_magic_box) Pet.message = Pet.ONLY_ONCE_DAY;
 						else
 						{
-							Pet.wczoraj_magic_box = Pet.TimeNow.Day;
+							Pet.wczoraj_magic_box = Pet.TimeNow.Year * 1000 + Pet.TimeNow.DayOfYear;
 							// The day is stored in PlayerPrefs before the reward is rolled, so the
 							// daily limit survives a restart.
-							PlayerPrefs.SetInt("wczoraj_magic_box", Pet.TimeNow.Day);
+							PlayerPrefs.SetInt("wczoraj_magic_box", Pet.wczoraj_magic_box);
 							Destroy(Hit.gameObject);
 							// The integer Random.Range excludes its maximum, so FirstCounter is 1
 							// to 6 and exactly one reward branch runs.
@@ -446,6 +446,7 @@ public partial class VirtualPet : MonoBehaviour {
 					{
 						Pet.StartCoroutine(Pet.SayNo());
 						Pet.sleep_now = false;
+						Pet.Zzz.GetComponent<Renderer>().enabled = false;
 					}
 					else
 					{
@@ -465,7 +466,8 @@ public partial class VirtualPet : MonoBehaviour {
 				}
 				else Pet.sleep_now = false;
 				// Only this block can leave sleep_now true, and it runs after the deck chair
-				// block. Any tag other than bed hides Zzz and resets puniam.
+				// block. Any tag other than bed resets puniam and hides Zzz, except the deck
+				// chair, which shows it.
 				if (Hit.gameObject.tag == "bed")
 				{
 					if (Pet.energy == 100) Pet.StartCoroutine(Pet.SayNo());
@@ -479,7 +481,7 @@ public partial class VirtualPet : MonoBehaviour {
 				}
 				else
 				{
-					Pet.Zzz.GetComponent<Renderer>().enabled = false;
+					if (Hit.gameObject.tag != "lezak") Pet.Zzz.GetComponent<Renderer>().enabled = false;
 					Pet.sleep_now = false;
 					Pet.puniam = 0;
 				}

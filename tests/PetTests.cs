@@ -77,7 +77,7 @@ public class PetTests : GameTest
         Assert.Equal(1, pet.internet);
         Touch("magic_box");
         Assert.StartsWith("+", pet.message);
-        Assert.Equal(DateTime.Now.Day, PlayerPrefs.GetInt("wczoraj_magic_box"));
+        Assert.Equal(DateTime.Now.Year * 1000 + DateTime.Now.DayOfYear, PlayerPrefs.GetInt("wczoraj_magic_box"));
         Touch("magic_box");
         Assert.Equal("only once a day", pet.message);
     }
@@ -358,12 +358,21 @@ public class PetTests : GameTest
         Start(0);
         Click("YES");
         Assert.True(Logged("open market://details?id=com.example.promo2"));
-        Assert.Equal(2, PlayerPrefs.GetInt("menu_adds_nr19"));
+        Assert.Equal(1, PlayerPrefs.GetInt("menu_adds_nr19"));
         Touch("red_button");
         Click("DOWNLOAD");
         Assert.True(Logged("open market://details?id=com.example.promo5"));
         Do("wait 60");
         Assert.Equal(1, Engine.Log.Count(l => l.Contains("swinggame")));
+        // The second and third runs show the overlays with a backdrop under YES and NO.
+        Start(0);
+        Click("YES");
+        Assert.True(Logged("open market://details?id=com.example.promo3"));
+        Start(0);
+        Engine.Log.Clear();
+        Click("NO");
+        Assert.False(Logged("open market"));
+        Assert.Equal(3, PlayerPrefs.GetInt("menu_adds_nr19"));
         Start(0);
         Do("wait 61");
         Assert.Equal(1, PlayerPrefs.GetInt("on_Time_Play_Swing"));

@@ -33,6 +33,15 @@ public class SmasherTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("High_Scores"));
         Assert.Contains("Smasher - 1\n", Ask("where_potaty_display.php"));
         Assert.True(Shows("PLAY"));
+        // A round started while the last one's score still shows goes on, and that score is kept.
+        Click("PLAY");
+        Do("click " + Control(c => c.rect == Potato));
+        Do("click " + Control(c => c.rect == Potato));
+        Do("click " + Control(c => c.rect != Potato), "wait 1.2");
+        Click("PLAY");
+        Do("wait 3.5");
+        Assert.Equal("game", Game.game);
+        Assert.Equal(2, PlayerPrefs.GetInt("High_Scores"));
     }
 
     [Fact]
@@ -43,6 +52,7 @@ public class SmasherTests : GameTest
         Do("click " + Control(c => c.rect == Potato));
         for (int second = 0; second < 70 && Game.Time > 0; second++) Do("wait 1");
         Assert.Equal("SCORES:\n2", Script<GUIText>("GUI_Ranking").text);
+        Assert.Equal((2, 2), (PlayerPrefs.GetInt("High_Scores"), PlayerPrefs.GetInt("money") - 100));
         Assert.Contains("Smasher - 2\n", Ask("where_potaty_display.php"));
         Do("wait 4.2");
         Assert.True(Shows("PLAY"));

@@ -142,6 +142,7 @@ namespace UnityEngine
         public static bool visible;
         public string text;
         public bool active = true;
+        public bool done;
 
         public static TouchScreenKeyboard Open(string text) => new TouchScreenKeyboard { text = text };
     }
@@ -226,14 +227,17 @@ namespace UnityEngine
             return control;
         }
 
+        static bool Holds(Rect r, float x, float y) => x >= r.x && x < r.x + r.width && y >= r.y && y < r.y + r.height;
+
         static bool Same(Control a, Control b) => b != null && a.kind == b.kind && a.rect == b.rect && a.caption == b.caption;
 
         public static bool Button(Rect position, string text) => Button(position, text, null);
 
+        // A click lands on the middle of the chosen control, and the first button drawn there takes it.
         public static bool Button(Rect position, string text, GUIStyle style)
         {
-            var control = Draw("button", position, text, style);
-            if (!Same(control, clicked)) return false;
+            Draw("button", position, text, style);
+            if (clicked == null || !Holds(position, clicked.rect.x + clicked.rect.width / 2, clicked.rect.y + clicked.rect.height / 2)) return false;
             clicked = null;
             return true;
         }
