@@ -29,11 +29,9 @@ public class Cooling : MonoBehaviour
 
     public virtual IEnumerator run_more()
     {
-        bool i = true;
-
         // This flag lets only one coroutine wait at a time. Calls made every frame while it is
         // false do nothing.
-        if (run_one == i)
+        if (run_one)
         {
             run_one = false;
             // With this wait, the X position is sampled about every 0.9 seconds.

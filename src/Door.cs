@@ -26,11 +26,10 @@ public class Door : MonoBehaviour
 
     public virtual System.Collections.IEnumerator update_sometimes()
     {
-        bool a = true;
         float distance;
         // A new coroutine starts every frame, but this flag limits distance checks to about one
         // every 0.2 seconds.
-        if (one_update == a)
+        if (one_update)
         {
             one_update = false;
             distance = Vector3.Distance(player.position, myTransform.position);
@@ -47,9 +46,8 @@ public class Door : MonoBehaviour
 
     public virtual System.Collections.IEnumerator DoorOpen()
 	{
-        bool vs = true;
         // This flag ignores open requests while a slide cycle is still running.
-        if (open_on == vs)
+        if (open_on)
         {
             open_on = false;
             int i = 0;
@@ -58,9 +56,8 @@ public class Door : MonoBehaviour
                 // The offset grows each step, so the door speeds up. It moves 0.01×(1+…+30) = 4.65
                 // units over 30×0.13 = 3.9 seconds.
                 SlideOffsetRight += 0.01f;
-                float newX = transform.position.x - SlideOffsetRight;
                 Vector3 position = transform.position;
-                position.x = newX;
+                position.x -= SlideOffsetRight;
                 transform.position = position;
                 yield return new WaitForSeconds(0.13f);
                 i++;
@@ -74,9 +71,8 @@ public class Door : MonoBehaviour
             {
                 // The door returns the same 4.65 units after a 3 second pause.
                 SlideOffsetLeft += 0.01f;
-                float backX = transform.position.x + SlideOffsetLeft;
                 Vector3 backPosition = transform.position;
-                backPosition.x = backX;
+                backPosition.x += SlideOffsetLeft;
                 transform.position = backPosition;
                 yield return new WaitForSeconds(0.13f);
                 j++;

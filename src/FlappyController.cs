@@ -186,12 +186,8 @@ public class FlappyController : MonoBehaviour
                 && can_jump == 1)
         {
             int money =
-                new int();
-            int play =
-                new int();
-            money =
                 PlayerPrefs.GetInt("money");
-            play =
+            int play =
                 PlayerPrefs.GetInt("play");
             PlayerPrefs.SetInt("money",
                                money + Scores);
@@ -274,9 +270,7 @@ public class FlappyController : MonoBehaviour
     void
     OnGUI()
     {
-        bool
-        clickActive = true;
-        if (one_click == clickActive
+        if (one_click
                 && Game == "Game")
             if (transform.position.y >= -1.5f)
             {
@@ -394,13 +388,10 @@ public class FlappyController : MonoBehaviour
                 <Renderer>()
                 .enabled =
                     false;
-                float
-                startHeight =
-                    3;
                 Vector3 startPosition =
                     transform.
                     position;
-                startPosition.y = startHeight;
+                startPosition.y = 3;
                 transform.
                 position =
                     startPosition;
@@ -560,17 +551,12 @@ public class FlappyController : MonoBehaviour
                                     10 / 100),
                            "DOWN", BUTTON_STYLE))
             {
-                float newY =
-                    GameObject.Find("GUI_Text_Ranking")
-                    .
-                    transform.position.
-                    y + 0.2f;
                 Vector3 rankingPosition =
                     GameObject.Find
                     ("GUI_Text_Ranking"
                     ).
                     transform.position;
-                rankingPosition.y = newY;
+                rankingPosition.y += 0.2f;
                 GameObject.
                 Find
                 ("GUI_Text_Ranking"
@@ -587,15 +573,13 @@ public class FlappyController : MonoBehaviour
                 }
                 else
                 {
-                    float clampedY =
-                        minRankingY +
-                        2.5f;
                     Vector3 clampedPosition =
                         GameObject.Find
                         ("GUI_Text_Ranking"
                         ).
                         transform.position;
-                    clampedPosition.y = clampedY;
+                    clampedPosition.y = minRankingY +
+                        2.5f;
                     GameObject.
                     Find
                     ("GUI_Text_Ranking"
@@ -629,17 +613,12 @@ public class FlappyController : MonoBehaviour
                                     10 / 100),
                            "UP", BUTTON_STYLE))
             {
-                float newY =
-                    GameObject.Find("GUI_Text_Ranking")
-                    .
-                    transform.position.
-                    y - 0.2f;
                 Vector3 rankingPosition =
                     GameObject.Find
                     ("GUI_Text_Ranking"
                     ).
                     transform.position;
-                rankingPosition.y = newY;
+                rankingPosition.y -= 0.2f;
                 GameObject.
                 Find
                 ("GUI_Text_Ranking"
@@ -656,14 +635,12 @@ public class FlappyController : MonoBehaviour
                 }
                 else
                 {
-                    float clampedY =
-                        minRankingY;
                     Vector3 clampedPosition =
                         GameObject.Find
                         ("GUI_Text_Ranking"
                         ).
                         transform.position;
-                    clampedPosition.y = clampedY;
+                    clampedPosition.y = minRankingY;
                     GameObject.
                     Find
                     ("GUI_Text_Ranking"
@@ -967,13 +944,11 @@ public class FlappyController : MonoBehaviour
         {
             one_Potaty_position =
                 0;
-            int fixedX = 0;
             Vector3 positionX = transform.position;
-            positionX.x = fixedX;
+            positionX.x = 0;
             transform.position = positionX;
-            int fixedZ = 0;
             Vector3 positionZ = transform.position;
-            positionZ.z = fixedZ;
+            positionZ.z = 0;
             transform.position = positionZ;
             transform.eulerAngles = new Vector3(0, 310, 0);
             GUI_Text_Ranking.GetComponent<GUIText>().text =
@@ -1165,7 +1140,7 @@ public class FlappyController : MonoBehaviour
         hs_post = new WWW(highscore_url);
         yield return
             hs_post;
-        if ((System.String.IsNullOrEmpty(hs_post.error) == false))
+        if (!string.IsNullOrEmpty(hs_post.error))
             print(
                 "There was an error posting the high score: " +
                 hs_post.error);
@@ -1183,7 +1158,7 @@ public class FlappyController : MonoBehaviour
             new WWW(highscoreUrl);
         yield return
             hs_get;
-        if ((System.String.IsNullOrEmpty(hs_get.error) == false))
+        if (!string.IsNullOrEmpty(hs_get.error))
             GUI_Ranking =
                 "No internet\nconnection...\n\n";
         else

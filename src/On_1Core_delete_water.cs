@@ -6,7 +6,7 @@ public class On_1Core_delete_water : MonoBehaviour {
 	public void Awake() {
 		// Only the Water component is disabled; the object stays.
 		if (SystemInfo.processorCount == 1) {
-			script = ((Water)(GetComponent(typeof(Water))));
+			script = GetComponent<Water>();
 			script.enabled = false;
 		}
 	}

@@ -73,8 +73,8 @@ public class PotatoGame : MonoBehaviour
 		x_screen = Screen.width;
         y_screen = Screen.height;
         if(x_screen>y_screen){
-        x_screen = (int)(Screen.width/(Screen.width/Screen.height*2));
-        y_screen = (int)(Screen.height);
+        x_screen = Screen.width/(Screen.width/Screen.height*2);
+        y_screen = Screen.height;
         }
         TimeLastRun = DateTime.Now.ToString("dd/MM/yyyy");
 		showtime = DateTime.Now.ToString("dd/MM/yyyy");
@@ -417,10 +417,9 @@ public class PotatoGame : MonoBehaviour
 				GameObject.Find("GUI_High_Scores").GetComponent<GUIText>().text = "HIGH SCORE - " + High_Scores;
 			}
 			hSbarValue = GUI.VerticalScrollbar(new Rect(((x_screen * 90) / 100), ((y_screen * 20) / 100), ((x_screen * 15) / 100), ((y_screen * 65) / 100)), hSbarValue, 1.0f, 20.0f, 3.0f);
-			float b = hSbarValue / 10;
-			Vector3 v = GameObject.Find("GUI_Ranking").transform.position;
-			v.y = b;
-			GameObject.Find("GUI_Ranking").transform.position = v;
+			Vector3 rankingPosition = GameObject.Find("GUI_Ranking").transform.position;
+			rankingPosition.y = hSbarValue / 10;
+			GameObject.Find("GUI_Ranking").transform.position = rankingPosition;
 
 		}
 		if (game == "name")

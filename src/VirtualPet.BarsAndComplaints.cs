@@ -115,7 +115,7 @@ public partial class VirtualPet : MonoBehaviour
 		GameObject.Find("GUI_Level").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, level);
 		// "00" pads to two digits, e.g. 7 days shows as "07".
 		GameObject.Find("GUI_Day").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, durationInstall.Days.ToString("00"));
-		((TextMesh)GameObject.Find("Goal_scores").GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(string.Empty, goal_scores);
+		GameObject.Find("Goal_scores").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, goal_scores);
 
 		// Only the bar heights follow the stats; widths are set in GUI_Scale.
 		int barSize = Screen.height * 7 / 100;
@@ -139,10 +139,9 @@ public partial class VirtualPet : MonoBehaviour
 
 	public virtual IEnumerator say_what_feel()
 	{
-		bool flag = true;
 		// The one_say_what_feel gate is cleared here and restored only after the 40–49 s pause, so
 		// repeated starts do nothing while a round of complaints is running.
-		if (can_speak == flag && one_say_what_feel == flag)
+		if (can_speak && one_say_what_feel)
 		{
 			one_say_what_feel = false;
 			yield return new WaitForSeconds(1f);
@@ -239,9 +238,8 @@ public partial class VirtualPet : MonoBehaviour
 
 	public virtual IEnumerator play_sound(AudioClip play_sound_mp3)
 	{
-		bool flag = true;
 		// Blocks any new sound for 1 s after one starts.
-		if (one_play_sound == flag)
+		if (one_play_sound)
 		{
 			one_play_sound = false;
 			ball2.GetComponent<AudioSource>().clip = play_sound_mp3;

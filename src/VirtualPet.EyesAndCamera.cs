@@ -17,7 +17,7 @@ public partial class VirtualPet : MonoBehaviour
                     CanBlink = false;
                     // Random.Range with ints excludes the max, so the wait is a whole 1 to 5
                     // seconds.
-                    yield return new WaitForSeconds((float)UnityEngine.Random.Range(1, 6));
+                    yield return new WaitForSeconds(UnityEngine.Random.Range(1, 6));
                     SetEyeHeight(0.1324217f);
                     yield return new WaitForSeconds(0.1f);
                     SetEyeHeight(0.2324217f);
@@ -29,7 +29,7 @@ public partial class VirtualPet : MonoBehaviour
                 CanBlink = false;
                 // Random.Range with two ints excludes the max, so (1, 1) returns the min and this
                 // wait is always 1 second.
-                yield return new WaitForSeconds((float)UnityEngine.Random.Range(1, 1));
+                yield return new WaitForSeconds(UnityEngine.Random.Range(1, 1));
                 SetEyeHeight(0.088487f);
                 yield return new WaitForSeconds(0.1f);
                 SetEyeHeight(0.1324217f);
@@ -83,33 +83,32 @@ public partial class VirtualPet : MonoBehaviour
                 one_cam = 0;
                 Camera.main.transform.eulerAngles = GameObject.Find("Cam3").transform.eulerAngles;
                 Camera.main.transform.position = GameObject.Find("Cam3").transform.position;
-                Camera.main.fieldOfView = (float)115;
+                Camera.main.fieldOfView = 115;
             }
             if (CameraIndex == 2)
             {
                 one_cam = 0;
                 Camera.main.transform.eulerAngles = GameObject.Find("Cam2").transform.eulerAngles;
                 Camera.main.transform.position = GameObject.Find("Cam2").transform.position;
-                Camera.main.fieldOfView = (float)60;
+                Camera.main.fieldOfView = 60;
             }
             if (CameraIndex == 1)
             {
                 one_cam = 0;
                 Camera.main.transform.eulerAngles = GameObject.Find("Cam1").transform.eulerAngles;
                 Camera.main.transform.position = GameObject.Find("Cam1").transform.position;
-                Camera.main.fieldOfView = (float)60;
+                Camera.main.fieldOfView = 60;
             }
         }
     }
 
     public IEnumerator MessageClear()
     {
-        bool i = true;
         // one_message acts as a lock so only one six second clear runs at a time.
-        if (one_message == i)
+        if (one_message)
         {
             one_message = false;
-            yield return new WaitForSeconds((float)6);
+            yield return new WaitForSeconds(6);
             message = System.String.Empty;
             one_message = true;
         }

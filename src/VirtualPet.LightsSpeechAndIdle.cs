@@ -77,7 +77,7 @@ public partial class VirtualPet : MonoBehaviour
 		if (play_one) {
 			play_one = false;
 			play += play_point;
-			yield return new WaitForSeconds((float)play_time_delay);
+			yield return new WaitForSeconds(play_time_delay);
 		
 			hack_save();
 			play_one = true;
@@ -90,7 +90,7 @@ public partial class VirtualPet : MonoBehaviour
 		if (energy_one) {
 			energy_one = false;
 			energy += energy_point;
-			yield return new WaitForSeconds((float)energy_time_delay);
+			yield return new WaitForSeconds(energy_time_delay);
 		
 			hack_save();
 			energy_one = true;
@@ -116,7 +116,6 @@ public partial class VirtualPet : MonoBehaviour
 		if (mic_on) {
 			mic_on = false;
 			float time = 2.5f;
-			float speed = 1f;
 			GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;
 			// This records for the same 2.5 s the coroutine then waits. The (int) cast cuts the
 			// recording to 2 s, so the last half second is silent.
@@ -127,7 +126,7 @@ public partial class VirtualPet : MonoBehaviour
 		
 			say_word = 1;
 			menu_school = true;
-			GetComponent<AudioSource>().pitch = speed;
+			GetComponent<AudioSource>().pitch = 1f;
 			pausAudio.Play();
 			// The recording is written here, but the header is written only later by Rec_Update,
 			// once pausAudio stops playing. pbooOutput marks that write as still pending.
@@ -578,28 +577,27 @@ public partial class VirtualPet : MonoBehaviour
 			yield return new WaitForSeconds(0.5f);
 		
 			if (food < 30) {
-				// Integer math: Screen.height*7/100 truncates first, and the trailing *100/100
-				// leaves that unchanged. On a 1920-pixel screen this gives 134, so every low bar
-				// shows the same fixed height.
-				int barHeight = Screen.height * 7 / 100 * 100 / 100;
+				// Integer math: on a 1920-pixel screen this gives 134, so every low bar shows the
+				// same fixed height.
+				int barHeight = Screen.height * 7 / 100;
 				Rect inset = GUI_Food.GetComponent<GUITexture>().pixelInset;
 				inset.height = barHeight;
 				GUI_Food.GetComponent<GUITexture>().pixelInset = inset;
 			}
 			if (health < 30) {
-				int barHeight = Screen.height * 7 / 100 * 100 / 100;
+				int barHeight = Screen.height * 7 / 100;
 				Rect inset = GUI_Health.GetComponent<GUITexture>().pixelInset;
 				inset.height = barHeight;
 				GUI_Health.GetComponent<GUITexture>().pixelInset = inset;
 			}
 			if (energy < 30) {
-				int barHeight = Screen.height * 7 / 100 * 100 / 100;
+				int barHeight = Screen.height * 7 / 100;
 				Rect inset = GUI_Energy.GetComponent<GUITexture>().pixelInset;
 				inset.height = barHeight;
 				GUI_Energy.GetComponent<GUITexture>().pixelInset = inset;
 			}
 			if (play < 30) {
-				int barHeight = Screen.height * 7 / 100 * 100 / 100;
+				int barHeight = Screen.height * 7 / 100;
 				Rect inset = PouGui.GetComponent<GUITexture>().pixelInset;
 				inset.height = barHeight;
 				PouGui.GetComponent<GUITexture>().pixelInset = inset;

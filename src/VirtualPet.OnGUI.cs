@@ -12,7 +12,6 @@ public partial class VirtualPet : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool vs = true;
 		// Promo overlays 4, 5 and 6 are drawn over everything else. The main menu below is drawn
 		// only while menu_adds is 0. menu_adds_nr19 is increased by 2 when a store page opens from
 		// the backdrop or the picture, and by 1 from YES or NO. It is written to PlayerPrefs
@@ -134,7 +133,7 @@ public partial class VirtualPet : MonoBehaviour
 			StartCoroutine(MessageClear());
 		}
 
-		if(menu_tv == vs)
+		if(menu_tv)
 		{
 			// Starts tv_watch on every OnGUI pass while menu_tv is set, not once.
 			StartCoroutine( tv_watch() );
@@ -151,7 +150,7 @@ public partial class VirtualPet : MonoBehaviour
 				game_menu88 = !game_menu88;
 				menu_name = false;
 			}
-			if(game_menu88 == vs)
+			if(game_menu88)
 			{
 				// Backdrop for a 3x2 grid of game tiles.
 				GUI.Box(new Rect( Screen.width * 8/100 , Screen.height * 28/100, Screen.width * 84/100, Screen.height * 40/100 ),string.Empty,Butt_Gallaria);
@@ -286,7 +285,7 @@ public partial class VirtualPet : MonoBehaviour
 		if(menu_adds == 0)
 		{
 			// MENU NAME
-			if(menu_name == vs)
+			if(menu_name)
 			{
 				// Name panel. The text fields write straight back into the fields each pass, so
 				// edits apply at once and are saved only by the buttons that call PlayerPrefs.
@@ -359,7 +358,7 @@ public partial class VirtualPet : MonoBehaviour
 			// END of Player Name
 
 			// MENU WLACZNIK
-			if(menu_wlacznik == vs)
+			if(menu_wlacznik)
 			{
 				// Light-switch controls; the actual work happens in LightsOn and Wlacznik_off.
 				if(GUI.Button(new Rect( Screen.width * 30/100 , Screen.height * 75/100 , Screen.width * 20/100 * x_rotate, Screen.height * 10/100 ),"ON",Butt_Gallaria))
@@ -369,32 +368,32 @@ public partial class VirtualPet : MonoBehaviour
 			}
 			
 			// DOWNLOAD MENU
-			if(menu_game == vs)
+			if(menu_game)
 			{
 				// These store-link menus all share the same slot at the bottom of the screen. Only
 				// one of their flags is expected to be set at a time, or the buttons overlap.
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100 , Screen.width * 25/100 , Screen.height * 10/100 ),"DOWNLOAD",Butt_Gallaria))
 					Application.OpenURL("market://details?id=com.example.promo4");
 			}
-			if(menu_red_button == vs)
+			if(menu_red_button)
 			{
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100 , Screen.width * 25/100 , Screen.height * 10/100 ),"DOWNLOAD",Butt_Gallaria))
 					Application.OpenURL("market://details?id=com.example.promo5");
 			}
-			if(menu_potaty_vs_shit == vs)
+			if(menu_potaty_vs_shit)
 			{
 				if(GUI.Button(new Rect( Screen.width * 30/100 , Screen.height * 75/100 , Screen.width * 45/100 , Screen.height * 10/100 ),"Gallaria vs Angry Shit",Butt_Gallaria))
 					Application.OpenURL("market://details?id=com.example.promo6");
 			}
 			// Flappy
-			if(menu_flappy == vs)
+			if(menu_flappy)
 			{
 				if(GUI.Button(new Rect( Screen.width * 30/100 , Screen.height * 75/100 , Screen.width * 45/100, Screen.height * 10/100 ),"START",Butt_Gallaria))
 					Application.OpenURL("market://details?id=com.example.promo2");
 			}
 
 			// SHOP TAPET 400$
-			if(menu_shop_wallpaper == vs)
+			if(menu_shop_wallpaper)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n400$",Butt_Gallaria))
 					if(money < 400)
 						StartCoroutine(SayPoor());
@@ -424,7 +423,7 @@ public partial class VirtualPet : MonoBehaviour
 				}
 
 			// SHOP
-			if(menu_shop_health10 == vs)
+			if(menu_shop_health10)
 			{
 				// Health packs: +10% for 19, +25% for 30 and +50% for 50. Buying only adds to the
 				// stock counters; the health menu spends them.
@@ -461,7 +460,7 @@ public partial class VirtualPet : MonoBehaviour
 						health50++; hack_save();
 					}
 			}
-			if(menu_shop_food == vs)
+			if(menu_shop_food)
 			{
 				// Food prices 7, 14, 18, 25 and 22 go with the fridge values +7, +10, +15, +25 and
 				// +20 food. Example: a pizza costs 25 and restores 25. The labels start with a
@@ -524,7 +523,7 @@ public partial class VirtualPet : MonoBehaviour
 
 			// YOU HAVE
 			// SZAFA
-			if(menu_szafa == vs)
+			if(menu_szafa)
 			{
 				// Wardrobe: only items already bought get a button. Ten hat slots sit side by side
 				// at 11% steps (slot 8 is narrower and slot 10 runs past the right edge). They are
@@ -642,7 +641,7 @@ public partial class VirtualPet : MonoBehaviour
 
 			// Hat shop buttons all share one slot and one price, 930. Buying equips the new hat
 			// and calls the off methods for the other nine.
-			if(menu_shop_czapka == vs)
+			if(menu_shop_czapka)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -670,7 +669,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka2 == vs)
+			if(menu_shop_czapka2)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -699,7 +698,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka3 == vs)
+			if(menu_shop_czapka3)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -726,7 +725,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka4 == vs)
+			if(menu_shop_czapka4)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -753,7 +752,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka5 == vs)
+			if(menu_shop_czapka5)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -780,7 +779,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka6 == vs)
+			if(menu_shop_czapka6)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -807,7 +806,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka7 == vs)
+			if(menu_shop_czapka7)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -834,7 +833,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka8 == vs)
+			if(menu_shop_czapka8)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -861,7 +860,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka9 == vs)
+			if(menu_shop_czapka9)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -888,7 +887,7 @@ public partial class VirtualPet : MonoBehaviour
 
 					StartCoroutine(say_to_me("wow.wav"));
 				}
-			if(menu_shop_czapka10 == vs)
+			if(menu_shop_czapka10)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n930$",Butt_Gallaria))
 					if(money < 930)
 						StartCoroutine(SayPoor());
@@ -918,7 +917,7 @@ public partial class VirtualPet : MonoBehaviour
 
 			// Glasses shop: monocle 620, glasses 580, pink glasses 420. Each purchase wears the
 			// new pair and stores 0 for the other two.
-			if(menu_shop_okular == vs)
+			if(menu_shop_okular)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n620$",Butt_Gallaria))
 					if(money < 620)
 						StartCoroutine(SayPoor());
@@ -941,7 +940,7 @@ public partial class VirtualPet : MonoBehaviour
 
 						StartCoroutine(say_to_me("wow.wav"));
 					}
-			if(menu_shop_okulary == vs)
+			if(menu_shop_okulary)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n580$",Butt_Gallaria))
 					if(money < 580)
 						StartCoroutine(SayPoor());
@@ -962,7 +961,7 @@ public partial class VirtualPet : MonoBehaviour
 
 						StartCoroutine(say_to_me("wow.wav"));
 					}
-			if(menu_shop_okularyR == vs)
+			if(menu_shop_okularyR)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n420$",Butt_Gallaria))
 					if(money < 420)
 						StartCoroutine(SayPoor());
@@ -983,7 +982,7 @@ public partial class VirtualPet : MonoBehaviour
 						StartCoroutine(say_to_me("wow.wav"));
 					}
 			// Eyelashes (610) and moustache (440) do not touch other items.
-			if(menu_shop_rzesy == vs)
+			if(menu_shop_rzesy)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n610$",Butt_Gallaria))
 					if(money < 610)
 						StartCoroutine(SayPoor());
@@ -999,7 +998,7 @@ public partial class VirtualPet : MonoBehaviour
 
 						StartCoroutine(say_to_me("wow.wav"));
 					}
-			if(menu_shop_wasik == vs)
+			if(menu_shop_wasik)
 				if(GUI.Button(new Rect( Screen.width * 40/100 , Screen.height * 75/100, Screen.width * 20/100, Screen.height * 10/100 ),buy + "\n440$",Butt_Gallaria))
 					if(money < 440)
 						StartCoroutine(SayPoor());
@@ -1020,7 +1019,7 @@ public partial class VirtualPet : MonoBehaviour
 			float dim = 0.5f * (Screen.width+Screen.height) * 10/100;
 			// menu_adds == 0 already holds inside this block; menu_name must also be false, so the
 			// cleanup button hides while the name panel is open.
-			if(menu_shit == vs && menu_name == false && menu_adds == 0)
+			if(menu_shit && menu_name == false && menu_adds == 0)
 				if(GUI.Button(new Rect( Screen.width * 50/100 - dim/2 , Screen.height * 100/100 - dim, dim*1.7f, dim ),string.Empty,Butt_Clear))
 				{
 					Adds_Show();
@@ -1039,7 +1038,7 @@ public partial class VirtualPet : MonoBehaviour
 					StartCoroutine( play_sound(gold) );
 				}
 			// HEALTH MENU
-			if(menu_health == vs)
+			if(menu_health)
 				if(health < 100)
 				{
 					// Each button shows the stock count and spends one pack. The else pairs with
@@ -1080,7 +1079,7 @@ public partial class VirtualPet : MonoBehaviour
 
 
 			// FRIGDE MENU
-			if(menu_fridge == vs)
+			if(menu_fridge)
 				if(food < 130)
 			{
 				// The label is the stock count; an empty slot plays "poor" and eats nothing.
@@ -1140,7 +1139,7 @@ public partial class VirtualPet : MonoBehaviour
 				StartCoroutine(SayNo());
 
 			// HIFI !
-			if(menu_hifi == vs)
+			if(menu_hifi)
 				if(energy > 20)
 				{
 
@@ -1183,11 +1182,11 @@ public partial class VirtualPet : MonoBehaviour
 					StartCoroutine(SayNo());
 
 			// MATEMATYKA
-			if(menu_matma == vs)
+			if(menu_matma)
 			{
 				// A new sum is drawn only when one_random is set. Clicking the question or any
 				// answer sets it again, so the next pass draws a fresh one.
-				if(one_random == vs)
+				if(one_random)
 				{
 				one_random = false;
 				// The class depends on the net score, good minus bad: under 20 is I, 20–39 II,
@@ -1304,7 +1303,7 @@ public partial class VirtualPet : MonoBehaviour
 			else
 				GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text = string.Empty;
 			// KSIAZKA DO NAUKI!!
-			if(learn_on == vs)
+			if(learn_on)
 			{
 				// The word screen hides the top bar. The else below puts main_menu back to 1
 				// whenever say_word is not 1, so the bar is hidden only while the word list is

@@ -21,7 +21,7 @@ public partial class VirtualPet : UnityEngine.MonoBehaviour
 		// The language key is the member name of UnityEngine.SystemLanguage turned to text, for
 		// example "German" or "Polish". The checks below compare exactly and are case-sensitive,
 		// so a new block must use the enum member's spelling as its key.
-		this.LANGUAGE = ((System.Enum)UnityEngine.Application.systemLanguage).ToString();
+		this.LANGUAGE = UnityEngine.Application.systemLanguage.ToString();
 		{
 			// Every language block assigns the same core set of keys. A key added to one block
 			// should be added to all of them, or that language will show the earlier text for it.

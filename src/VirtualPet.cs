@@ -516,7 +516,7 @@ public partial class VirtualPet : MonoBehaviour
     /// </summary>
     public virtual void Awake()
     {
-        this.admob = this.gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript)) as GoogleMobileAdsDemoScript;
+        this.admob = this.gameObject.GetComponent<GoogleMobileAdsDemoScript>();
         this.AddsN();
         // Caps rendering at 30 frames per second. Per-frame timing elsewhere in the class depends
         // on this rate.

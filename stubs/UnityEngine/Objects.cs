@@ -102,8 +102,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
         internal virtual Component Copy() => (Component)MemberwiseClone();
 
         internal override void DestroyNow()
