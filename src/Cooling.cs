@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class Cooling : MonoBehaviour

@@ -1,5 +1,4 @@
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 public partial class VirtualPet : MonoBehaviour
@@ -107,15 +106,15 @@ public partial class VirtualPet : MonoBehaviour
 
 	public virtual void GUI_Refresh()
 	{
-		GameObject.Find("GUI_Food").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, food);
-		GameObject.Find("GUI_Health").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, health);
-		GameObject.Find("GUI_Play").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, play);
-		GameObject.Find("GUI_Energy").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, energy);
-		GameObject.Find("GUI_Money").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, money);
-		GameObject.Find("GUI_Level").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, level);
+		GameObject.Find("GUI_Food").GetComponent<GUIText>().text = "" + food;
+		GameObject.Find("GUI_Health").GetComponent<GUIText>().text = "" + health;
+		GameObject.Find("GUI_Play").GetComponent<GUIText>().text = "" + play;
+		GameObject.Find("GUI_Energy").GetComponent<GUIText>().text = "" + energy;
+		GameObject.Find("GUI_Money").GetComponent<GUIText>().text = "" + money;
+		GameObject.Find("GUI_Level").GetComponent<GUIText>().text = "" + level;
 		// "00" pads to two digits, e.g. 7 days shows as "07".
-		GameObject.Find("GUI_Day").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, durationInstall.Days.ToString("00"));
-		GameObject.Find("Goal_scores").GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, goal_scores);
+		GameObject.Find("GUI_Day").GetComponent<GUIText>().text = durationInstall.Days.ToString("00");
+		GameObject.Find("Goal_scores").GetComponent<TextMesh>().text = "" + goal_scores;
 
 		// Only the bar heights follow the stats; widths are set in GUI_Scale.
 		int barSize = Screen.height * 7 / 100;
@@ -257,7 +256,7 @@ public partial class VirtualPet : MonoBehaviour
 		hack_save();
 		PlayerPrefs.SetInt("health", health);
 		hack_save();
-		GameObject.Find("GUI_Health").GetComponent<GUIText>().text = RuntimeServices.op_Addition(string.Empty, health);
+		GameObject.Find("GUI_Health").GetComponent<GUIText>().text = "" + health;
 		StartCoroutine(say_to_me("ofuck.wav"));
 		yield return new WaitForSeconds(2f);
 		StartCoroutine(say_to_me("youare.wav"));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 public partial class VirtualPet : MonoBehaviour

@@ -5,9 +5,6 @@ using System.IO;
 using System;
 using Object = UnityEngine.Object;
 using Debug = UnityEngine.Debug;
-using UnityScript.Lang;
-using UnityScript;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public partial class VirtualPet : MonoBehaviour

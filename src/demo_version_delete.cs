@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class demo_version_delete : MonoBehaviour

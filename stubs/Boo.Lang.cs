@@ -44,11 +44,3 @@ namespace Boo.Lang
         }
     }
 }
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-    }
-}

@@ -1,3 +1,0 @@
-// Stand-in for the UnityScript runtime: the scripts import these namespaces and call nothing in them.
-namespace UnityScript { }
-namespace UnityScript.Lang { }
