@@ -119,7 +119,7 @@ public partial class VirtualPet : MonoBehaviour
 			GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;
 			// This records for the same 2.5 s the coroutine then waits. The (int) cast cuts the
 			// recording to 2 s, so the last half second is silent.
-			GetComponent<AudioSource>().clip = Microphone.Start(null,false,(int)time,44100);
+			GetComponent<AudioSource>().clip = Microphone.Start(null,false,(int)time,pintOutputRate);
 			say_word = -1;
 			menu_school = false;
 			yield return new WaitForSeconds(time);

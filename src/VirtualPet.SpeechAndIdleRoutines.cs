@@ -25,7 +25,7 @@ public partial class VirtualPet : MonoBehaviour {
 						// A null device means the default microphone. The (int) cast turns 2.5
 						// into a 2-second non-looping clip, while the wait below lasts 2.5
 						// seconds.
-						owner.GetComponent<AudioSource>().clip = Microphone.Start(null, false, (int)recordSeconds, 44100);
+						owner.GetComponent<AudioSource>().clip = Microphone.Start(null, false, (int)recordSeconds, owner.pintOutputRate);
 						// These two values hold only while recording; state 2 restores them.
 						owner.say_word = -1;
 						owner.menu_school = false;

@@ -518,8 +518,8 @@ public partial class VirtualPet : MonoBehaviour
         // Caps rendering at 30 frames per second. Per-frame timing elsewhere in the class depends
         // on this rate.
         Application.targetFrameRate = 30;
-        // -1 is Unity's SleepTimeout.NeverSleep value, so the screen stays on while the game runs.
-        Screen.sleepTimeout = (-1);
+        // The screen stays on while the game runs.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
     
     /// <summary>
