@@ -90,62 +90,62 @@ public partial class VirtualPet : MonoBehaviour {
 							// daily limit survives a restart.
 							PlayerPrefs.SetInt("wczoraj_magic_box", Pet.wczoraj_magic_box);
 							Destroy(Hit.gameObject);
-							// The integer Random.Range excludes its maximum, so FirstCounter is 1
+							// The integer Random.Range excludes its maximum, so RandomMagicBox is 1
 							// to 6 and exactly one reward branch runs.
-							FirstCounter = UnityEngine.Random.Range(1, 7);
-							if (FirstCounter == 1)
+							RandomMagicBox = UnityEngine.Random.Range(1, 7);
+							if (RandomMagicBox == 1)
 							{
 								// 20 to 99 coins.
-								SecondCounter = UnityEngine.Random.Range(20, 100);
-								Pet.money += SecondCounter;
+								RandomMoney = UnityEngine.Random.Range(20, 100);
+								Pet.money += RandomMoney;
 								Pet.hack_save();
-								Pet.message = "+" + SecondCounter + " " + Pet.MONEY;
+								Pet.message = "+" + RandomMoney + " " + Pet.MONEY;
 								Pet.StartCoroutine(Pet.say_to_me("money.wav"));
 							}
-							if (FirstCounter == 2)
+							if (RandomMagicBox == 2)
 							{
 								// 1 or 2 pizzas.
-								ThirdCounter = UnityEngine.Random.Range(1, 3);
-								Pet.fridge_pizza += ThirdCounter;
+								RandomPizza = UnityEngine.Random.Range(1, 3);
+								Pet.fridge_pizza += RandomPizza;
 								Pet.hack_save();
 								Pet.StartCoroutine(Pet.say_to_me("wow.wav"));
-								Pet.message = "+" + ThirdCounter + " pizza";
+								Pet.message = "+" + RandomPizza + " pizza";
 							}
-							if (FirstCounter == 3)
+							if (RandomMagicBox == 3)
 							{
 								// 3 to 5 eggs.
-								FourthCounter = UnityEngine.Random.Range(3, 6);
-								Pet.fridge_egg += FourthCounter;
+								RandomEgg = UnityEngine.Random.Range(3, 6);
+								Pet.fridge_egg += RandomEgg;
 								Pet.hack_save();
 								Pet.StartCoroutine(Pet.say_to_me("wow.wav"));
-								Pet.message = "+" + FourthCounter + " " + Pet.EGG;
+								Pet.message = "+" + RandomEgg + " " + Pet.EGG;
 							}
-							if (FirstCounter == 4)
+							if (RandomMagicBox == 4)
 							{
 								// 2 or 3 sandwiches.
-								FifthCounter = UnityEngine.Random.Range(2, 4);
-								Pet.fridge_sandwich += FifthCounter;
+								RandomSandwich = UnityEngine.Random.Range(2, 4);
+								Pet.fridge_sandwich += RandomSandwich;
 								Pet.hack_save();
 								Pet.StartCoroutine(Pet.say_to_me("wow.wav"));
-								Pet.message = "+" + FifthCounter + " " + Pet.SANDWICH;
+								Pet.message = "+" + RandomSandwich + " " + Pet.SANDWICH;
 							}
-							if (FirstCounter == 5)
+							if (RandomMagicBox == 5)
 							{
 								// 2 or 3 burgers.
-								SixthCounter = UnityEngine.Random.Range(2, 4);
-								Pet.fridge_burger += SixthCounter;
+								RandomBurger = UnityEngine.Random.Range(2, 4);
+								Pet.fridge_burger += RandomBurger;
 								Pet.hack_save();
 								Pet.StartCoroutine(Pet.say_to_me("wow.wav"));
-								Pet.message = "+" + SixthCounter + " " + Pet.BURGER;
+								Pet.message = "+" + RandomBurger + " " + Pet.BURGER;
 							}
-							if (FirstCounter == 6)
+							if (RandomMagicBox == 6)
 							{
 								// Range(1, 2) always returns 1.
-								SeventhCounter = UnityEngine.Random.Range(1, 2);
-								Pet.fridge_chocolate += SeventhCounter;
+								RandomChocolate = UnityEngine.Random.Range(1, 2);
+								Pet.fridge_chocolate += RandomChocolate;
 								Pet.hack_save();
 								Pet.StartCoroutine(Pet.say_to_me("wow.wav"));
-								Pet.message = "+" + SeventhCounter + " " + Pet.CHOCOLATE;
+								Pet.message = "+" + RandomChocolate + " " + Pet.CHOCOLATE;
 							}
 						}
 					}
@@ -453,14 +453,14 @@ public partial class VirtualPet : MonoBehaviour {
 						Pet.StartCoroutine(Pet.energy_add(1, 6));
 						Pet.StartCoroutine(Pet.play_add(1, 7));
 						// Both eyes get the same fixed y scale.
-						FirstDelay = 0.088487f;
-						FirstPosition = Pet.LeftEye.transform.localScale;
-						FirstPosition.y = FirstDelay;
-						Pet.LeftEye.transform.localScale = FirstPosition;
-						SecondDelay = 0.088487f;
-						SecondPosition = Pet.RightEye.transform.localScale;
-						SecondPosition.y = SecondDelay;
-						Pet.RightEye.transform.localScale = SecondPosition;
+						LeftEyeHeight = 0.088487f;
+						LeftEyeScale = Pet.LeftEye.transform.localScale;
+						LeftEyeScale.y = LeftEyeHeight;
+						Pet.LeftEye.transform.localScale = LeftEyeScale;
+						RightEyeHeight = 0.088487f;
+						RightEyeScale = Pet.RightEye.transform.localScale;
+						RightEyeScale.y = RightEyeHeight;
+						Pet.RightEye.transform.localScale = RightEyeScale;
 						Pet.Zzz.GetComponent<Renderer>().enabled = true;
 					}
 				}
@@ -883,12 +883,12 @@ public partial class VirtualPet : MonoBehaviour {
 		[Serializable] internal sealed partial class LoadFileEnumerator : GenericGeneratorEnumerator<WaitForSeconds> , System.Collections.IEnumerator
 		{
 			internal float recordSeconds;
-			internal float scratchFloat2;
-			internal int scratchInt;
-			internal float scaleYStep;
-			internal Vector3 scaleVector;
-			internal float scaleYTarget;
-			internal Vector3 scaleVectorTarget;
+			internal float speed;
+			internal int tongueCycle;
+			internal float openHeight;
+			internal Vector3 openScale;
+			internal float closedHeight;
+			internal Vector3 closedScale;
 			internal string fileName;
 			internal VirtualPet owner;
 

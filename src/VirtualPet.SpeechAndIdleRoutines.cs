@@ -20,7 +20,7 @@ public partial class VirtualPet : MonoBehaviour {
 						// recording leaves this recording's file name as it is.
 						owner.pstrFilename = (Application.temporaryCachePath + "/") + fileName;
 						recordSeconds = 2.5f;
-						scratchFloat2 = 1.0f;
+						speed = 1.0f;
 						GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;
 						// A null device means the default microphone. The (int) cast turns 2.5
 						// into a 2-second non-looping clip, while the wait below lasts 2.5
@@ -38,16 +38,16 @@ public partial class VirtualPet : MonoBehaviour {
 						owner.StartWriting(owner.pstrFilename);
 						owner.pbooOutput = true;
 						GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = false;
-						scratchInt = 0;
+						tongueCycle = 0;
 						return NextTongueStep();
 					case 3:
-						scaleYTarget = 0.1048700f;
-						scaleVectorTarget = GameObject.Find("Jezyk").transform.localScale;
-						scaleVectorTarget.y = scaleYTarget;
-						GameObject.Find("Jezyk").transform.localScale = scaleVectorTarget;
+						closedHeight = 0.1048700f;
+						closedScale = GameObject.Find("Jezyk").transform.localScale;
+						closedScale.y = closedHeight;
+						GameObject.Find("Jezyk").transform.localScale = closedScale;
 						return Yield(4, new WaitForSeconds(0.1f));
 					case 4:
-						scratchInt ++;
+						tongueCycle ++;
 						return NextTongueStep();
 				}
 				YieldDefault(1);
@@ -58,11 +58,11 @@ public partial class VirtualPet : MonoBehaviour {
 			/// for about 1.6 seconds.
 			/// </summary>
 			private bool NextTongueStep() {
-				if (scratchInt < 8) {
-					scaleYStep = 0.1906909f;
-					scaleVector = GameObject.Find("Jezyk").transform.localScale;
-					scaleVector.y = scaleYStep;
-					GameObject.Find("Jezyk").transform.localScale = scaleVector;
+				if (tongueCycle < 8) {
+					openHeight = 0.1906909f;
+					openScale = GameObject.Find("Jezyk").transform.localScale;
+					openScale.y = openHeight;
+					GameObject.Find("Jezyk").transform.localScale = openScale;
 					return Yield(3, new WaitForSeconds(0.1f));
 				}
 				owner.mic_on = true;

@@ -28,27 +28,27 @@ public partial class VirtualPet : MonoBehaviour
 		{
 			internal DateTime StartedAt;
 
-			internal DateTime LastCheckedAt;
+			internal DateTime StoppedAt;
 
 			internal float ElapsedSeconds;
 
-			internal DateTime ReferenceTime;
+			internal DateTime SleptAt;
 
-			internal float ReferenceSeconds;
+			internal float SleepSeconds;
 
-			internal Vector3 StartPosition;
+			internal Vector3 PositionX;
 
-			internal float StartSeconds;
+			internal float SavedX;
 
 			internal Vector3 TargetPosition;
 
-			internal float ThirdSeconds;
+			internal float SavedY;
 
-			internal Vector3 ThirdPosition;
+			internal Vector3 PositionY;
 
-			internal float FourthSeconds;
+			internal float SavedZ;
 
-			internal Vector3 FourthPosition;
+			internal Vector3 PositionZ;
 
 			internal VirtualPet Pet;
 
@@ -146,18 +146,18 @@ public partial class VirtualPet : MonoBehaviour
 						if (PlayerPrefs.HasKey("pou_password")) Pet.pou_password = PlayerPrefs.GetString("pou_password");
 						if (PlayerPrefs.HasKey("Pou_x"))
 						{
-							StartSeconds = PlayerPrefs.GetFloat("Pou_x");
-							StartPosition = Pet.PetTransform.position;
-							StartPosition.x = StartSeconds;
-							Pet.PetTransform.position = StartPosition;
-							ThirdSeconds = PlayerPrefs.GetFloat("Pou_y");
-							ThirdPosition = Pet.PetTransform.position;
-							ThirdPosition.y = ThirdSeconds;
-							Pet.PetTransform.position = ThirdPosition;
-							FourthSeconds = PlayerPrefs.GetFloat("Pou_z");
-							FourthPosition = Pet.PetTransform.position;
-							FourthPosition.z = FourthSeconds;
-							Pet.PetTransform.position = FourthPosition;
+							SavedX = PlayerPrefs.GetFloat("Pou_x");
+							PositionX = Pet.PetTransform.position;
+							PositionX.x = SavedX;
+							Pet.PetTransform.position = PositionX;
+							SavedY = PlayerPrefs.GetFloat("Pou_y");
+							PositionY = Pet.PetTransform.position;
+							PositionY.y = SavedY;
+							Pet.PetTransform.position = PositionY;
+							SavedZ = PlayerPrefs.GetFloat("Pou_z");
+							PositionZ = Pet.PetTransform.position;
+							PositionZ.z = SavedZ;
+							Pet.PetTransform.position = PositionZ;
 						}
 					}
 					Pet.game_run++;
@@ -169,9 +169,9 @@ public partial class VirtualPet : MonoBehaviour
 					{
 						Pet.durationInstall = Pet.TimeNow - Pet.TimeInstall;
 					}
-					if (DateTime.TryParse(PlayerPrefs.GetString("TimeStop"), out LastCheckedAt))
+					if (DateTime.TryParse(PlayerPrefs.GetString("TimeStop"), out StoppedAt))
 					{
-						Pet.TimeStop = LastCheckedAt;
+						Pet.TimeStop = StoppedAt;
 						Pet.durationSleepApp = Pet.TimeNow - Pet.TimeStop;
 					}
 					// Whole minutes away: food and play lose one every 10, energy every 15 and
@@ -184,10 +184,10 @@ public partial class VirtualPet : MonoBehaviour
 					Pet.healthlost = (int)(ElapsedSeconds / 60) / 30;
 					if (Pet.puniam == 1)
 					{
-						if (DateTime.TryParse(PlayerPrefs.GetString("TimeLastLongSleep"), out ReferenceTime))
+						if (DateTime.TryParse(PlayerPrefs.GetString("TimeLastLongSleep"), out SleptAt))
 						{
-							ReferenceSeconds = (float)(StartedAt - ReferenceTime).TotalSeconds;
-							Pet.long_sleep = (int)(ReferenceSeconds / 60) / 5;
+							SleepSeconds = (float)(StartedAt - SleptAt).TotalSeconds;
+							Pet.long_sleep = (int)(SleepSeconds / 60) / 5;
 						}
 						Pet.energy = Pet.energy + Pet.long_sleep;
 						Pet.energylost = 0;
@@ -615,27 +615,27 @@ public partial class VirtualPet : MonoBehaviour
 		[Serializable]
 		internal sealed partial class ControllerHitEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal int FirstCounter;
+			internal int RandomMagicBox;
 
-			internal int SecondCounter;
+			internal int RandomMoney;
 
-			internal int ThirdCounter;
+			internal int RandomPizza;
 
-			internal int FourthCounter;
+			internal int RandomEgg;
 
-			internal int FifthCounter;
+			internal int RandomSandwich;
 
-			internal int SixthCounter;
+			internal int RandomBurger;
 
-			internal int SeventhCounter;
+			internal int RandomChocolate;
 
-			internal float FirstDelay;
+			internal float LeftEyeHeight;
 
-			internal Vector3 FirstPosition;
+			internal Vector3 LeftEyeScale;
 
-			internal float SecondDelay;
+			internal float RightEyeHeight;
 
-			internal Vector3 SecondPosition;
+			internal Vector3 RightEyeScale;
 
 			internal ControllerColliderHit Hit;
 
