@@ -72,9 +72,7 @@ public class FlappyController : MonoBehaviour
     {
         Application.targetFrameRate = 30;
         admob = gameObject.GetComponent
-                (typeof
-                 (GoogleMobileAdsDemoScript)) as
-                GoogleMobileAdsDemoScript;
+                <GoogleMobileAdsDemoScript>();
         deviceType = PlayerPrefs.GetString
                      ("deviceType");
         Android_ID = SystemInfo.deviceUniqueIdentifier;
